@@ -1,0 +1,239 @@
+using System.Diagnostics;
+using idllfunc;
+
+namespace BcdProvider
+{
+    public class BcdProvider
+    {
+        private string WIN_OS_INFO_STRING;
+        private string WIN_OS_STRING;
+        internal BCD_STORE bcdStore;
+
+        public string bcdLocation { get; set; }
+        public string bootLocation { get; set; }
+
+        /// <summary>
+        /// Being a struct, a fresh store has null arrays and a zero count until they are filled, so
+        /// readers must check for null before indexing.
+        /// </summary>
+        public struct BCD_STORE
+        {
+            public OS_INFO WIN_OS_INFO;
+            public WIN_OS_LOADER[] WIN_OS;
+            public WIN_BOOT_MANAGER[] WIN_BOOT;
+        }
+
+        public class bcdStoreManager : BcdProvider
+        {
+        }
+
+        public struct OS_INFO
+        {
+            public int OS_COUNT;
+            /// <summary>
+            /// The shown code gives no sizing rule tying this array to OS_COUNT; keep the two in
+            /// step when changing either.
+            /// </summary>
+            public int[] OS_COUNT_OFFSET;
+        }
+
+        public class processHandle : Process
+        {
+        }
+
+        public struct WIN_BOOT_MANAGER
+        {
+            public string DEFAULT_OS;
+            public long BOOT_TIMEOUT;
+        }
+
+        public struct WIN_OS_LOADER
+        {
+            public string identifier;
+            public string device;
+            public string path;
+            public string description;
+            public string bootdebug;
+            public string osdevice;
+            public string systemroot;
+            public string nx;
+            public string pae;
+            public string removememory;
+            public string numproc;
+            /// <summary>
+            /// This is the only option held as a bool; the others keep the editor's text value as a
+            /// string.
+            /// </summary>
+            public bool nointegritychecks;
+            public string vga;
+            public string quietboot;
+            public string sos;
+            public string debug;
+            public WIN_TYPE osType;
+            public int osPosition;
+            public int osTempPosition;
+        }
+
+        public enum WIN_TYPE
+        {
+            WIN_TYPE_VISTA,
+            WIN_TYPE_LEGACY,
+        }
+
+        /// <summary>
+        /// The text attached to each member is read through the StringValue attribute rather than
+        /// the member name, so renaming a member does not change the text it yields.
+        /// </summary>
+        public enum VBP_INFO
+        {
+            [@enum.StringValue("VBP_Backup.bcd")]
+            VBP_BCD_BACKUP_FILE,
+            /// <summary>
+            /// File dialog filters take the form "label | pattern"; the part after the bar is the
+            /// pattern actually matched.
+            /// </summary>
+            [@enum.StringValue("VistaBootPRO BCD (.bcd) | *.bcd")]
+            VBP_BCD_FILTER,
+            [@enum.StringValue("C:")]
+            VBP_BCD_INITIAL_DIRECTORY,
+        }
+
+        /// <summary>
+        /// Every path begins with a backslash so it can be joined to a drive string such as "C:"
+        /// without adding a separator, giving for example "C:\ntldr".
+        /// </summary>
+        public enum OS_PATHS
+        {
+            [@enum.StringValue("\\ntldr")]
+            PATH_NTLDR,
+            [@enum.StringValue("\\WINNT")]
+            PATH_WINNT,
+            [@enum.StringValue("\\WINDOWS")]
+            PATH_WINDOWS,
+            [@enum.StringValue("\\Windows\\System32\\winload.exe")]
+            PATH_WINLOAD,
+        }
+
+        public enum BOOT_SECT_INFO
+        {
+            [@enum.StringValue("bootsect.exe")]
+            BOOT_SECT,
+            [@enum.StringValue("BootSect (bootsect.exe) | bootsect.exe")]
+            BOOT_SECT_FILTER,
+        }
+
+        public enum BCD_EDIT_INFO
+        {
+            [@enum.StringValue("bcdedit.exe")]
+            BCD_EDIT,
+            [@enum.StringValue("BCDEdit (bcdedit.exe) | bcdedit.exe")]
+            BCD_EDIT_FILTER,
+        }
+
+        /// <summary>
+        /// Same leading-space convention as the editor fragments. The %d marker is a literal
+        /// placeholder that must be replaced before the fragment is used. /nt60 and /nt52 select
+        /// the two boot code kinds, and the /force variants differ only by that trailing switch.
+        /// </summary>
+        public enum BOOT_SECT_COMMANDS
+        {
+            [@enum.StringValue(" /nt60 ALL")]
+            INSTALL_VISTA_MBR,
+            [@enum.StringValue(" /nt60 ALL /force")]
+            INSTALL_VISTA_MBR_FORCE,
+            [@enum.StringValue(" /nt60 SYS")]
+            INSTALL_VISTA_MBR_SYS,
+            [@enum.StringValue(" /nt60 SYS /force")]
+            INSTALL_VISTA_MBR_SYS_FORCE,
+            [@enum.StringValue(" /nt60 %d ")]
+            INSTALL_VISTA_MBR_DRV,
+            [@enum.StringValue(" /nt60 %d /force")]
+            INSTALL_VISTA_MBR_DRV_FORCE,
+            [@enum.StringValue(" /nt52 all")]
+            INSTALL_LEGACY_MBR,
+            [@enum.StringValue(" /nt52 all /force")]
+            INSTALL_LEGACY_MBR_FORCE,
+            [@enum.StringValue(" /nt52 SYS")]
+            INSTALL_LEGACY_MBR_SYS,
+            [@enum.StringValue(" /nt52 SYS /force")]
+            INSTALL_LEGACY_MBR_SYS_FORCE,
+            [@enum.StringValue(" /nt52 %d")]
+            INSTALL_LEGACY_MBR_DRV,
+            [@enum.StringValue(" /nt52 %d /force")]
+            INSTALL_LEGACY_MBR_DRV_FORCE,
+        }
+
+        /// <summary>
+        /// Each fragment starts with a space so it can be appended straight after the editor's
+        /// executable name. The %f, %s, %i, %v and %l markers are not .NET format items, so
+        /// string.Format leaves them untouched and the caller must substitute them itself. %f and
+        /// %s sit inside quotes so paths and descriptions containing spaces stay one argument; %i
+        /// and %v are not quoted by the fragment.
+        /// </summary>
+        public enum BCD_COMMANDS
+        {
+            [@enum.StringValue(" /createstore \"%f\"")]
+            CREATE_STORE,
+            [@enum.StringValue(" /export \"%f\"")]
+            EXPORT_STORE,
+            [@enum.StringValue(" /import \"%f\"")]
+            IMPORT_STORE,
+            [@enum.StringValue(" /store \"%f\"")]
+            OPEN_BCD_STORE,
+            [@enum.StringValue(" /create {legacy} /d \"%s\"")]
+            CREATE_LEGACY_ENTRY,
+            [@enum.StringValue(" /copy {ntldr} /d \"%s\"")]
+            COPY_LEGACY_ENTRY,
+            [@enum.StringValue(" /create /d \"%s\" /application osloader")]
+            CREATE_VISTA_ENTRY,
+            [@enum.StringValue(" /delete %i /f /cleanup")]
+            DELETE_ENTRY,
+            [@enum.StringValue("  /deletevalue %i %o")]
+            DELETE_OPTION,
+            [@enum.StringValue(" /set %i osdevice partition=%v")]
+            SET_PARTITION_OS,
+            [@enum.StringValue(" /set %i device partition=%v")]
+            SET_PARTITION,
+            [@enum.StringValue(" /set %i description \"%v\"")]
+            SET_DESCRIPTION,
+            [@enum.StringValue(" /set %i path \"%f\"")]
+            SET_OS_PATH,
+            [@enum.StringValue(" /set %i systemroot \"%f\"")]
+            SET_OS_ROOT,
+            [@enum.StringValue(" /set %i NUMPROC %v")]
+            SET_CPU_LIMIT,
+            [@enum.StringValue(" /set %i REMOVEMEMORY %v")]
+            SET_MEM_LIMIT,
+            [@enum.StringValue(" /set %i NX \"%v\"")]
+            SET_DEP,
+            [@enum.StringValue(" /set %i PAE \"%v\"")]
+            SET_PAE,
+            [@enum.StringValue(" /set %i SOS \"%v\"")]
+            SET_SOS,
+            [@enum.StringValue(" /set %i loadoptions DDISABLE_INTEGRITY_CHECKS")]
+            SET_INTEGRITY_CHECKS,
+            [@enum.StringValue(" /set %i vga \"%v\"")]
+            SET_VGA_BOOT,
+            [@enum.StringValue(" /set %i quietboot \"%v\"")]
+            SET_GUI_BOOT,
+            [@enum.StringValue(" /enum")]
+            LIST_ENTRIES,
+            [@enum.StringValue(" /enum ALL")]
+            LIST_ENTRIES_ALL,
+            [@enum.StringValue(" /default %i")]
+            SET_DEFAULT_OS,
+            [@enum.StringValue(" /displayorder %l")]
+            SET_DISPLAY_ORDER,
+            [@enum.StringValue(" /timeout %v")]
+            SET_TIMEOUT,
+            [@enum.StringValue(" /displayorder %i /addlast")]
+            SET_DISPLAY_ORDER_ADD_LAST,
+            [@enum.StringValue(" /bootdebug %i %v")]
+            BOOT_DEBUG,
+            [@enum.StringValue(" /debug %i %v")]
+            KERNEL_DEBUG,
+        }
+
+        idllfunc.idllfunc idll;
+    }
+}

@@ -1,0 +1,87 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace GradientLabels
+{
+    /// <summary>
+    /// Label whose background is a linear gradient from StartColor to EndColor across the whole
+    /// client area, running in the direction GradientMode gives.
+    /// </summary>
+    class GradientLabel : System.Windows.Forms.Label
+    {
+
+        private System.Drawing.Color startColor;
+
+        private System.Drawing.Color endColor;
+
+        private System.Drawing.Drawing2D.LinearGradientMode gradientMode;
+
+        public GradientLabel()
+		{
+			return;
+		}
+
+        public System.Drawing.Color StartColor
+        {
+            get
+            {
+                return this.startColor;
+            }
+
+			set
+			{
+				this.startColor = value;
+			}
+        }
+
+        public System.Drawing.Color EndColor
+        {
+            get
+            {
+                return this.endColor;
+            }
+
+			set
+			{
+				this.endColor = value;
+			}
+        }
+
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode
+        {
+            get
+            {
+                return this.gradientMode;
+            }
+
+			set
+			{
+				this.gradientMode = value;
+			}
+        }
+
+        /// <summary>
+        /// The gradient is filled before base.OnPaint, so the label text is drawn over it;
+        /// reversing the order would cover the text. A zero Width or Height makes the brush
+        /// constructor throw.
+        /// </summary>
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            using (LinearGradientBrush brush
+                   = new LinearGradientBrush
+                         (new Rectangle
+                              (0, 0, Width,Height), 
+                              StartColor, 
+                              EndColor, 
+                              GradientMode))
+            {
+                e.Graphics.FillRectangle(
+                    brush, 
+                    new Rectangle(0, 0, Width, Height));
+            }
+
+            base.OnPaint(e);
+        }
+    }
+}
