@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
+using EnumHelpers;
 using idllfunc;
 
 namespace BcdProvider
@@ -25,6 +28,92 @@ namespace BcdProvider
 
         public class bcdStoreManager : BcdProvider
         {
+            /// <summary>
+            /// The bare program names are found on the search path, as Windows finds them in
+            /// System32.
+            /// </summary>
+            public bcdStoreManager()
+            {
+                bcdLocation = EnumExtensions.GetStringValue(BCD_EDIT_INFO.BCD_EDIT);
+                bootLocation = EnumExtensions.GetStringValue(BOOT_SECT_INFO.BOOT_SECT);
+            }
+
+            /// <summary>
+            /// Lists the store and reads what the editor prints: each section is a title underlined
+            /// with dashes, then one "element value" line each until a blank line. The boot manager
+            /// gives WIN_BOOT; each loader section gives one WIN_OS in printed (display) order, its
+            /// fields filled from the elements of the same names.
+            /// </summary>
+            public BCD_STORE buildBCDRegistry()
+            {
+                processHandle bcdEdit = new processHandle(bcdLocation, EnumExtensions.GetStringValue(BCD_COMMANDS.LIST_ENTRIES), false, true, true, ProcessWindowStyle.Hidden, true);
+                string[] lines = bcdEdit.StandardOutput.ReadToEnd().Replace("\r", "").Split('\n');
+                bcdEdit.WaitForExit();
+                List<WIN_BOOT_MANAGER> managers = new List<WIN_BOOT_MANAGER>();
+                List<WIN_OS_LOADER> loaders = new List<WIN_OS_LOADER>();
+                List<int> vistaOffsets = new List<int>();
+                for (int i = 1; i < lines.Length; i++)
+                {
+                    if (!lines[i].StartsWith("-"))
+                    {
+                        continue;
+                    }
+                    string title = lines[i - 1].Trim();
+                    Dictionary<string, string> elements = new Dictionary<string, string>();
+                    for (i++; i < lines.Length && lines[i].Trim().Length > 0; i++)
+                    {
+                        // An indented line holds a further value of the element above (as in
+                        // displayorder); only the first value is kept.
+                        if (!char.IsWhiteSpace(lines[i][0]))
+                        {
+                            string line = lines[i].Trim();
+                            int gap = line.IndexOf(' ');
+                            elements[gap < 0 ? line : line.Substring(0, gap)] = gap < 0 ? "" : line.Substring(gap).Trim();
+                        }
+                    }
+                    if (title == "Windows Boot Manager")
+                    {
+                        WIN_BOOT_MANAGER manager = new WIN_BOOT_MANAGER();
+                        elements.TryGetValue("default", out manager.DEFAULT_OS);
+                        string timeout;
+                        if (elements.TryGetValue("timeout", out timeout))
+                        {
+                            manager.BOOT_TIMEOUT = long.Parse(timeout);
+                        }
+                        managers.Add(manager);
+                    }
+                    else if (title == "Windows Boot Loader" || title == "Windows Legacy OS Loader")
+                    {
+                        object loader = new WIN_OS_LOADER();
+                        foreach (KeyValuePair<string, string> element in elements)
+                        {
+                            FieldInfo field = typeof(WIN_OS_LOADER).GetField(element.Key);
+                            if (field != null && field.FieldType == typeof(string))
+                            {
+                                field.SetValue(loader, element.Value);
+                            }
+                            else if (field != null && field.FieldType == typeof(bool))
+                            {
+                                field.SetValue(loader, element.Value == "Yes");
+                            }
+                        }
+                        WIN_OS_LOADER os = (WIN_OS_LOADER)loader;
+                        os.osType = title == "Windows Boot Loader" ? WIN_TYPE.WIN_TYPE_VISTA : WIN_TYPE.WIN_TYPE_LEGACY;
+                        os.osPosition = loaders.Count;
+                        if (os.osType == WIN_TYPE.WIN_TYPE_VISTA)
+                        {
+                            vistaOffsets.Add(loaders.Count);
+                        }
+                        loaders.Add(os);
+                    }
+                }
+                BCD_STORE store = new BCD_STORE();
+                store.WIN_BOOT = managers.ToArray();
+                store.WIN_OS = loaders.ToArray();
+                store.WIN_OS_INFO.OS_COUNT = vistaOffsets.Count;
+                store.WIN_OS_INFO.OS_COUNT_OFFSET = vistaOffsets.ToArray();
+                return store;
+            }
         }
 
         public struct OS_INFO
@@ -39,6 +128,19 @@ namespace BcdProvider
 
         public class processHandle : Process
         {
+            public processHandle(string file, string arguments, bool useShellExecute, bool redirectStandardOutput, bool createNoWindow, ProcessWindowStyle windowStyle, bool start)
+            {
+                StartInfo.FileName = file;
+                StartInfo.Arguments = arguments;
+                StartInfo.UseShellExecute = useShellExecute;
+                StartInfo.RedirectStandardOutput = redirectStandardOutput;
+                StartInfo.CreateNoWindow = createNoWindow;
+                StartInfo.WindowStyle = windowStyle;
+                if (start)
+                {
+                    Start();
+                }
+            }
         }
 
         public struct WIN_BOOT_MANAGER
@@ -138,29 +240,29 @@ namespace BcdProvider
         public enum BOOT_SECT_COMMANDS
         {
             [@enum.StringValue(" /nt60 ALL")]
-            INSTALL_VISTA_MBR,
+            NT60_ALL,
             [@enum.StringValue(" /nt60 ALL /force")]
-            INSTALL_VISTA_MBR_FORCE,
+            NT60_ALL_FORCE,
             [@enum.StringValue(" /nt60 SYS")]
-            INSTALL_VISTA_MBR_SYS,
+            NT60_SYS,
             [@enum.StringValue(" /nt60 SYS /force")]
-            INSTALL_VISTA_MBR_SYS_FORCE,
+            NT60_SYS_FORCE,
             [@enum.StringValue(" /nt60 %d ")]
-            INSTALL_VISTA_MBR_DRV,
+            NT60_DRIVE,
             [@enum.StringValue(" /nt60 %d /force")]
-            INSTALL_VISTA_MBR_DRV_FORCE,
+            NT60_DRIVE_FORCE,
             [@enum.StringValue(" /nt52 all")]
-            INSTALL_LEGACY_MBR,
+            NT52_ALL,
             [@enum.StringValue(" /nt52 all /force")]
-            INSTALL_LEGACY_MBR_FORCE,
+            NT52_ALL_FORCE,
             [@enum.StringValue(" /nt52 SYS")]
-            INSTALL_LEGACY_MBR_SYS,
+            NT52_SYS,
             [@enum.StringValue(" /nt52 SYS /force")]
-            INSTALL_LEGACY_MBR_SYS_FORCE,
+            NT52_SYS_FORCE,
             [@enum.StringValue(" /nt52 %d")]
-            INSTALL_LEGACY_MBR_DRV,
+            NT52_DRIVE,
             [@enum.StringValue(" /nt52 %d /force")]
-            INSTALL_LEGACY_MBR_DRV_FORCE,
+            NT52_DRIVE_FORCE,
         }
 
         /// <summary>
@@ -189,7 +291,7 @@ namespace BcdProvider
             [@enum.StringValue(" /delete %i /f /cleanup")]
             DELETE_ENTRY,
             [@enum.StringValue("  /deletevalue %i %o")]
-            DELETE_OPTION,
+            setbcdSettings_Default,
             [@enum.StringValue(" /set %i osdevice partition=%v")]
             SET_PARTITION_OS,
             [@enum.StringValue(" /set %i device partition=%v")]
@@ -201,21 +303,21 @@ namespace BcdProvider
             [@enum.StringValue(" /set %i systemroot \"%f\"")]
             SET_OS_ROOT,
             [@enum.StringValue(" /set %i NUMPROC %v")]
-            SET_CPU_LIMIT,
+            setbcdSettings_numproc,
             [@enum.StringValue(" /set %i REMOVEMEMORY %v")]
-            SET_MEM_LIMIT,
+            setbcdSettings_truncatememory,
             [@enum.StringValue(" /set %i NX \"%v\"")]
-            SET_DEP,
+            setbcdSettings_DataExecutionPrevention,
             [@enum.StringValue(" /set %i PAE \"%v\"")]
-            SET_PAE,
+            setbcdSettings_pae,
             [@enum.StringValue(" /set %i SOS \"%v\"")]
-            SET_SOS,
+            BTSetSysOptPolicy,
             [@enum.StringValue(" /set %i loadoptions DDISABLE_INTEGRITY_CHECKS")]
-            SET_INTEGRITY_CHECKS,
+            setbcdSettings_NoExecute,
             [@enum.StringValue(" /set %i vga \"%v\"")]
-            SET_VGA_BOOT,
+            setbcdSettings_BSDIO,
             [@enum.StringValue(" /set %i quietboot \"%v\"")]
-            SET_GUI_BOOT,
+            setbcdSettings_BSOS,
             [@enum.StringValue(" /enum")]
             LIST_ENTRIES,
             [@enum.StringValue(" /enum ALL")]
@@ -229,9 +331,9 @@ namespace BcdProvider
             [@enum.StringValue(" /displayorder %i /addlast")]
             SET_DISPLAY_ORDER_ADD_LAST,
             [@enum.StringValue(" /bootdebug %i %v")]
-            BOOT_DEBUG,
+            setbcdSettings_EMS,
             [@enum.StringValue(" /debug %i %v")]
-            KERNEL_DEBUG,
+            setbcdSettings_KernelDebugger,
         }
 
         idllfunc.idllfunc idll;

@@ -203,7 +203,7 @@ namespace App
             OsListBox.Items.Insert(posOS - 1, nameOS);
             OsListBox.SelectedIndex = OsListBox.SelectedIndex - 1;
             OsListBox.Items.RemoveAt(posOS + 1);
-            MoveEntry(posOS, OsListBox.SelectedIndex - 1);
+            MoveEntry(posOS, OsListBox.SelectedIndex);
         }
 
         private void OnMoveUpHelpClick(object sender, EventArgs e)
@@ -228,7 +228,7 @@ namespace App
             OsListBox.Items.Insert(posOS + 2, nameOS);
             OsListBox.SelectedIndex = OsListBox.SelectedIndex + 1;
             OsListBox.Items.RemoveAt(OsListBox.SelectedIndex - 1);
-            MoveEntry(posOS, OsListBox.SelectedIndex + 1);
+            MoveEntry(posOS, OsListBox.SelectedIndex);
         }
 
         private void OnMoveDownHelpClick(object sender, EventArgs e)

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Windows.Forms;
+using EnumHelpers;
 
 namespace App
 {
@@ -43,6 +46,54 @@ namespace App
         private void ClearThirdNotice(object sender, EventArgs e)
         {
             SetStatus(null);
+        }
+
+        /// <summary>
+        /// Shows the text in the status line; null empties it.
+        /// </summary>
+        private void SetStatus(string text)
+        {
+            statusLabel.Text = text;
+        }
+
+        /// <summary>
+        /// Reads the store again, lists every entry in display order, and lists the Windows Boot
+        /// Loader entries for the advanced settings through OS_COUNT_OFFSET.
+        /// </summary>
+        private void LoadOsOptions()
+        {
+            Store = StoreManager.buildBCDRegistry();
+            OsListBox.Items.Clear();
+            entryCombo.Items.Clear();
+            foreach (BcdProvider.BcdProvider.WIN_OS_LOADER os in Store.WIN_OS)
+            {
+                OsListBox.Items.Add(os.description);
+            }
+            for (int i = 0; i < Store.WIN_OS_INFO.OS_COUNT; i++)
+            {
+                entryCombo.Items.Add(Store.WIN_OS[Store.WIN_OS_INFO.OS_COUNT_OFFSET[i]].description);
+            }
+            // ApplyChangesClick disables the button when it has run; a fresh list enables it again.
+            advancedApplyButton.Enabled = true;
+        }
+
+        /// <summary>
+        /// Moves the entry within Store.WIN_OS and writes the new display order to the store. The
+        /// store is then read again, so that the offsets behind entryCombo follow the new order,
+        /// and the moved entry stays selected.
+        /// </summary>
+        private void MoveEntry(int from, int to)
+        {
+            List<BcdProvider.BcdProvider.WIN_OS_LOADER> entries = new List<BcdProvider.BcdProvider.WIN_OS_LOADER>(Store.WIN_OS);
+            BcdProvider.BcdProvider.WIN_OS_LOADER entry = entries[from];
+            entries.RemoveAt(from);
+            entries.Insert(to, entry);
+            Store.WIN_OS = entries.ToArray();
+            string order = string.Join(" ", entries.ConvertAll(os => os.identifier));
+            BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_DISPLAY_ORDER).Replace("%l", order), false, true, true, ProcessWindowStyle.Hidden, true);
+            BcdProcess.StandardOutput.ReadToEnd();
+            LoadOsOptions();
+            OsListBox.SelectedIndex = to;
         }
     }
 }

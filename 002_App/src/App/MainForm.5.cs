@@ -6,6 +6,7 @@ namespace App
     using Support;
     using UpdateChecker;
     using EnumHelpers;
+    using @enum;
     using System;
     using System.Diagnostics;
     using System.IO;

@@ -157,7 +157,7 @@ namespace App
             // Must run after InitializeComponent, because the fallback below writes to panels and
             // a menu item that are null until then. Reading Handle here also forces the window
             // handle to be created before the form is shown.
-            if (!Dwm.drawGlass(this.Handle, GlassFrame))
+            if (!Dwm.drawGlass(this.Handle, glassMargins))
             {
                 // Reached only when drawGlass returns false. These controls then get the ordinary
                 // system face colour so the form keeps a plain look without the glass frame.
