@@ -262,6 +262,23 @@ namespace App
             }
         }
 
+        private void OnAboutClick(object sender, EventArgs e)
+        {
+            using (AboutForm about = new AboutForm())
+            {
+                about.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// The program's own version goes to the checker as a number: major.minor of the assembly
+        /// version, read in the current culture as the checker reads the server's.
+        /// </summary>
+        private void OnUpdateClick(object sender, EventArgs e)
+        {
+            VersionChecker.CheckForUpdate(Convert.ToDouble(typeof(MainForm).Assembly.GetName().Version.ToString(2)));
+        }
+
         private enum FileFilter
         {
             [StringValue("*.bcd")]

@@ -13,6 +13,8 @@ namespace App
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.topPanel = new System.Windows.Forms.Panel();
             this.statusLabel = new System.Windows.Forms.Label();
             this.middlePanel = new System.Windows.Forms.Panel();
@@ -87,12 +89,26 @@ namespace App
             this.HelpMenuItem.Name = "HelpMenuItem";
             this.HelpMenuItem.Text = "Help";
             this.HelpMenuItem.DropDownItems.Add(this.helpMenu);
+            this.HelpMenuItem.DropDownItems.Add(this.aboutMenuItem);
+            this.HelpMenuItem.DropDownItems.Add(this.updateMenuItem);
             // 
             // helpMenu
             // 
             this.helpMenu.Name = "helpMenu";
             this.helpMenu.Text = "Contents";
             this.helpMenu.Click += new System.EventHandler(this.ShowContextHelp);
+            // 
+            // aboutMenuItem
+            // 
+            this.aboutMenuItem.Name = "aboutMenuItem";
+            this.aboutMenuItem.Text = "About";
+            this.aboutMenuItem.Click += new System.EventHandler(this.OnAboutClick);
+            // 
+            // updateMenuItem
+            // 
+            this.updateMenuItem.Name = "updateMenuItem";
+            this.updateMenuItem.Text = "Check for updates";
+            this.updateMenuItem.Click += new System.EventHandler(this.OnUpdateClick);
             // 
             // topPanel
             // 
