@@ -13,7 +13,7 @@ export MONO_EVENTLOG_TYPE="local:$state/eventlog" MONO_HELP_VIEWER="$top/stubs/h
 port=${UPDATE_PORT:-8765}
 "$top/stubs/update-server" "$state/version.txt" "$port" &
 server=$!
-trap 'kill $server' EXIT
+trap 'kill $server 2>/dev/null' EXIT
 export http_proxy="http://127.0.0.1:$port"
 echo "store, version file and logs: $state"
 if [ -n "${DISPLAY:-}" ]; then
