@@ -78,9 +78,9 @@ namespace App
         }
 
         /// <summary>
-        /// Moves the entry within Store.WIN_OS and writes the new display order to the store. The
-        /// store is then read again, so that the offsets behind entryCombo follow the new order,
-        /// and the moved entry stays selected.
+        /// Writes the display order with the entry moved from one place in Store.WIN_OS to the
+        /// other. The store is then read again, so that Store and the offsets behind entryCombo
+        /// follow the new order, and the moved entry stays selected.
         /// </summary>
         private void MoveEntry(int from, int to)
         {
@@ -88,7 +88,6 @@ namespace App
             BcdProvider.BcdProvider.WIN_OS_LOADER entry = entries[from];
             entries.RemoveAt(from);
             entries.Insert(to, entry);
-            Store.WIN_OS = entries.ToArray();
             string order = string.Join(" ", entries.ConvertAll(os => os.identifier));
             BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_DISPLAY_ORDER).Replace("%l", order), false, true, true, ProcessWindowStyle.Hidden, true);
             BcdProcess.StandardOutput.ReadToEnd();
