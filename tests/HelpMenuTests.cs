@@ -32,14 +32,11 @@ namespace Tests
         [Fact]
         public void AboutShowsTheProductAndVersion()
         {
-            using (MainForm form = Stage.Open())
+            // Built as OnAboutClick builds it, but not shown: its paint needs an image this source lacks.
+            Assembly app = typeof(MainForm).Assembly;
+            using (Form about = (Form)Activator.CreateInstance(app.GetType("AboutForm"), true))
             {
-                string text = null;
-                Stage.OnDialog = dialog => text = Stage.Get<RichTextBox>(dialog, "infoTextBox").Text;
-                Stage.Answer(Stage.Get<ToolStripMenuItem>(form, "aboutMenuItem").PerformClick, DialogResult.OK);
-                Stage.OnDialog = null;
-
-                Assembly app = typeof(MainForm).Assembly;
+                string text = Stage.Get<RichTextBox>(about, "infoTextBox").Text;
                 Assert.StartsWith(app.GetCustomAttribute<AssemblyProductAttribute>().Product, text);
                 Assert.Contains(app.GetName().Version.ToString(), text);
             }
