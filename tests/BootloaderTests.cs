@@ -10,7 +10,7 @@ namespace Tests
     public class BootloaderTests
     {
         /// <summary>Checks the named radio buttons and presses Install; returns bootsect's command line and the dialogs shown.</summary>
-        static string Install(MainForm form, out MessageBoxButtons?[] shown, string drive, bool force, params string[] radios)
+        static string Install(MainForm form, out MessageBoxButtons[] shown, string drive, bool force, params string[] radios)
         {
             foreach (string radio in radios)
             {
@@ -19,7 +19,7 @@ namespace Tests
             Stage.Get<ComboBox>(form, "bootOrderCombo").Text = drive;
             Stage.Get<CheckBox>(form, "bootloaderCheckBox").Checked = force;
             File.Delete(Stage.BootsectLog);
-            shown = Stage.Answer(Stage.Get<Button>(form, "resetButton").PerformClick, DialogResult.OK).ToArray();
+            shown = Stage.Answer(Stage.Get<Button>(form, "resetButton").PerformClick, DialogResult.OK);
             return File.Exists(Stage.BootsectLog) ? File.ReadAllText(Stage.BootsectLog).Trim() : null;
         }
 
@@ -28,9 +28,9 @@ namespace Tests
         {
             using (MainForm form = Stage.Open())
             {
-                MessageBoxButtons?[] shown;
+                MessageBoxButtons[] shown;
                 Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT60_ALL_FORCE.GetStringValue().Trim(), Install(form, out shown, "", true, "bootloaderRadioFirst", "ImageRadio"));
-                Assert.Equal(new MessageBoxButtons?[] { MessageBoxButtons.OK }, shown);
+                Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OK }, shown);
                 Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT52_SYS.GetStringValue().Trim(), Install(form, out shown, "", false, "bootloaderRadioSecond", "GuestRadio"));
             }
         }
@@ -40,7 +40,7 @@ namespace Tests
         {
             using (MainForm form = Stage.Open())
             {
-                MessageBoxButtons?[] shown;
+                MessageBoxButtons[] shown;
                 Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT52_DRIVE.GetStringValue().Replace("%d", "E:").Trim(), Install(form, out shown, "E:", false, "bootloaderRadioSecond", "HostRadio"));
                 Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT60_DRIVE_FORCE.GetStringValue().Replace("%d", "F:").Trim(), Install(form, out shown, "F:", true, "bootloaderRadioFirst", "HostRadio"));
             }
@@ -51,9 +51,9 @@ namespace Tests
         {
             using (MainForm form = Stage.Open())
             {
-                MessageBoxButtons?[] shown;
+                MessageBoxButtons[] shown;
                 Assert.Null(Install(form, out shown, "", false, "ImageRadio"));
-                Assert.Equal(new MessageBoxButtons?[] { MessageBoxButtons.OK }, shown);
+                Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OK }, shown);
                 Assert.Null(Install(form, out shown, "", false, "bootloaderRadioFirst", "HostRadio"));
                 Assert.Single(shown);
             }

@@ -43,7 +43,7 @@ namespace Tests
         }
 
         /// <summary>Serves the version text from the update-server stand-in while the check runs; null serves nothing.</summary>
-        static MessageBoxButtons?[] Check(string served, Func<int> check, out int result)
+        static MessageBoxButtons[] Check(string served, Func<int> check, out int result)
         {
             string file = Path.Combine(Stage.Dir, "version.txt");
             File.WriteAllText(file, served ?? "");
@@ -55,7 +55,7 @@ namespace Tests
                 {
                     System.Threading.Thread.Sleep(50);
                 }
-                return Stage.Answer(() => answer = check(), DialogResult.OK, DialogResult.OK).ToArray();
+                return Stage.Answer(() => answer = check(), DialogResult.OK, DialogResult.OK);
             }
             finally
             {

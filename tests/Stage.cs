@@ -41,10 +41,10 @@ namespace Tests
             return Directory.Exists(Path.Combine(dir, "stubs")) ? dir : FindRoot(Path.GetDirectoryName(dir.TrimEnd('/')));
         }
 
-        /// <summary>Writes the store (the sample one by default) and opens the window as Program does.</summary>
-        public static MainForm Open(string store = null)
+        /// <summary>Writes the sample store and opens the window as Program does.</summary>
+        public static MainForm Open()
         {
-            File.WriteAllText(StoreFile, store ?? SampleStore);
+            File.WriteAllText(StoreFile, SampleStore);
             MainForm form = new MainForm();
             form.Show();
             return form;
@@ -63,18 +63,17 @@ namespace Tests
 
         /// <summary>
         /// Runs the action while a timer answers every dialog it opens, in turn with the given
-        /// answers and then with Cancel; returns each dialog's buttons in the order shown.
+        /// answers and then with Cancel; returns each message box's buttons in the order shown.
         /// </summary>
-        public static List<MessageBoxButtons?> Answer(Action action, params DialogResult[] answers)
+        public static MessageBoxButtons[] Answer(Action action, params DialogResult[] answers)
         {
-            List<MessageBoxButtons?> shown = new List<MessageBoxButtons?>();
+            List<MessageBoxButtons> shown = new List<MessageBoxButtons>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    FieldInfo buttons = dialog.GetType().GetField("msgbox_buttons", Any);
-                    shown.Add(buttons == null ? (MessageBoxButtons?)null : (MessageBoxButtons)buttons.GetValue(dialog));
+                    shown.Add(Get<MessageBoxButtons>(dialog, "msgbox_buttons"));
                     OnDialog?.Invoke(dialog);
                     dialog.DialogResult = shown.Count <= answers.Length ? answers[shown.Count - 1] : DialogResult.Cancel;
                 }
@@ -88,7 +87,7 @@ namespace Tests
             {
                 timer.Dispose();
             }
-            return shown;
+            return shown.ToArray();
         }
 
         /// <summary>Called with each dialog before Answer closes it.</summary>

@@ -18,11 +18,11 @@ namespace Tests
                 Button delete = Stage.Get<Button>(form, "deleteButton");
                 list.SelectedIndex = 1;
 
-                Assert.Equal(new MessageBoxButtons?[] { MessageBoxButtons.OKCancel }, Stage.Answer(delete.PerformClick, DialogResult.Cancel));
+                Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OKCancel }, Stage.Answer(delete.PerformClick, DialogResult.Cancel));
                 Assert.Equal(3, list.Items.Count);
                 Assert.Contains("{5189b25c-5558-4bf2-bca4-289b11bd29e2}", File.ReadAllText(Stage.StoreFile));
 
-                Assert.Equal(new MessageBoxButtons?[] { MessageBoxButtons.OKCancel, MessageBoxButtons.OK }, Stage.Answer(delete.PerformClick, DialogResult.OK, DialogResult.OK));
+                Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OKCancel, MessageBoxButtons.OK }, Stage.Answer(delete.PerformClick, DialogResult.OK, DialogResult.OK));
                 Assert.Equal(new object[] { "Windows Vista Ultimate", "Earlier Version of Windows" }, list.Items.Cast<object>());
                 Assert.DoesNotContain("{5189b25c-5558-4bf2-bca4-289b11bd29e2}", File.ReadAllText(Stage.StoreFile));
             }
@@ -39,7 +39,7 @@ namespace Tests
             Stage.Get<ComboBox>(form, "entryCombo").SelectedIndex = 1;
             Button apply = Stage.Get<Button>(form, "advancedApplyButton");
 
-            Assert.Equal(new MessageBoxButtons?[] { MessageBoxButtons.OK }, Stage.Answer(apply.PerformClick, DialogResult.OK));
+            Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OK }, Stage.Answer(apply.PerformClick, DialogResult.OK));
             Assert.False(apply.Enabled);
             return form.Store.WIN_OS[1];
         }
@@ -72,7 +72,7 @@ namespace Tests
                 File.WriteAllText(Stage.StoreFile, Stage.SampleStore.Replace("{5189b25c-5558-4bf2-bca4-289b11bd29e2}", "{gone}"));
                 Stage.Get<ListBox>(form, "OsListBox").SelectedIndex = 1;
 
-                Assert.Equal(new MessageBoxButtons?[] { MessageBoxButtons.OKCancel, MessageBoxButtons.YesNo }, Stage.Answer(Stage.Get<Button>(form, "deleteButton").PerformClick, DialogResult.OK, DialogResult.Yes));
+                Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OKCancel, MessageBoxButtons.YesNo }, Stage.Answer(Stage.Get<Button>(form, "deleteButton").PerformClick, DialogResult.OK, DialogResult.Yes));
                 string entries = string.Join("\n", Directory.GetFiles(Stage.EventDir, "*", SearchOption.AllDirectories).Select(File.ReadAllText));
                 Assert.Contains("/delete {5189b25c-5558-4bf2-bca4-289b11bd29e2} /f /cleanup", entries);
                 Assert.Contains("The system cannot find the file specified.", entries);
