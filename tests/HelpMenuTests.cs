@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using App;
 using UpdateChecker;
@@ -94,20 +96,27 @@ namespace Tests
         }
 
         [Fact]
-        public void UpdateMenuSendsTheProgramsOwnVersion()
+        public void UpdateMenuSendsTheProgramsOwnVersionInAnyCulture()
         {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             using (MainForm form = Stage.Open())
             {
-                string newer = null, upToDate = null;
+                string newer = null, upToDate = null, menuNewer = null;
                 int result;
+                Func<int> menu = () => { Stage.Get<ToolStripMenuItem>(form, "updateMenuItem").PerformClick(); return 0; };
                 Stage.OnDialog = dialog => newer = dialog.Text;
                 Check("9.99;none", () => VersionChecker.CheckForUpdate(1.0), out result);
                 Stage.OnDialog = dialog => upToDate = dialog.Text;
-                Check("1.00;none", () => { Stage.Get<ToolStripMenuItem>(form, "updateMenuItem").PerformClick(); return 0; }, out result);
+                Check("1.00;none", menu, out result);
+                Stage.OnDialog = dialog => menuNewer = dialog.Text;
+                Check("1.05;none", menu, out result);
                 Stage.OnDialog = null;
+                Thread.CurrentThread.CurrentCulture = culture;
 
                 Assert.NotNull(upToDate);
                 Assert.NotEqual(newer, upToDate);
+                Assert.Equal(newer, menuNewer);
             }
         }
 

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App;
 using Xunit;
@@ -113,6 +114,25 @@ namespace Tests
                 Assert.All(advanced, name => Assert.True(Stage.Get<Control>(form, name).Visible));
                 Stage.Get<CheckBox>(form, "advancedCheckBox").Checked = false;
                 Assert.All(advanced, name => Assert.False(Stage.Get<Control>(form, name).Visible));
+            }
+        }
+
+        [Fact]
+        public void GradientPanelFillsThePaintedGraphicsAndRaisesPaint()
+        {
+            using (Panel panel = (Panel)System.Activator.CreateInstance(typeof(MainForm).Assembly.GetType("GradientPanels.GradientPanel")))
+            using (Bitmap bitmap = new Bitmap(20, 20))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                panel.Size = bitmap.Size;
+                panel.GetType().GetProperty("StartColor").SetValue(panel, Color.Red);
+                panel.GetType().GetProperty("EndColor").SetValue(panel, Color.Red);
+                bool raised = false;
+                panel.Paint += delegate { raised = true; };
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { new PaintEventArgs(graphics, new Rectangle(Point.Empty, bitmap.Size)) });
+
+                Assert.True(raised);
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(10, 10).ToArgb());
             }
         }
     }

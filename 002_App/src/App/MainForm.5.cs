@@ -272,11 +272,11 @@ namespace App
 
         /// <summary>
         /// The program's own version goes to the checker as a number: major.minor of the assembly
-        /// version, read in the current culture as the checker reads the server's.
+        /// version, read with the dot as decimal point as the checker reads the server's.
         /// </summary>
         private void OnUpdateClick(object sender, EventArgs e)
         {
-            VersionChecker.CheckForUpdate(Convert.ToDouble(typeof(MainForm).Assembly.GetName().Version.ToString(2)));
+            VersionChecker.CheckForUpdate(Convert.ToDouble(typeof(MainForm).Assembly.GetName().Version.ToString(2), System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private enum FileFilter

@@ -32,6 +32,7 @@ namespace GradientLabels
 			set
 			{
 				this.startColor = value;
+				this.Invalidate();
 			}
         }
 
@@ -45,6 +46,7 @@ namespace GradientLabels
 			set
 			{
 				this.endColor = value;
+				this.Invalidate();
 			}
         }
 
@@ -58,16 +60,17 @@ namespace GradientLabels
 			set
 			{
 				this.gradientMode = value;
+				this.Invalidate();
 			}
         }
 
         /// <summary>
         /// The gradient is filled before base.OnPaint, so the label text is drawn over it;
-        /// reversing the order would cover the text. A zero Width or Height makes the brush
-        /// constructor throw.
+        /// reversing the order would cover the text. A zero Width or Height leaves nothing to fill.
         /// </summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
+            if (Width > 0 && Height > 0)
             using (LinearGradientBrush brush
                    = new LinearGradientBrush
                          (new Rectangle

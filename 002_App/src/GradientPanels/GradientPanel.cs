@@ -32,6 +32,7 @@ namespace GradientPanels
 			set
 			{
 				this.startColor = value;
+				this.Invalidate();
 			}
         }
 
@@ -45,6 +46,7 @@ namespace GradientPanels
 			set
 			{
 				this.endColor = value;
+				this.Invalidate();
 			}
         }
 
@@ -58,20 +60,24 @@ namespace GradientPanels
 			set
 			{
 				this.gradientMode = value;
+				this.Invalidate();
 			}
         }
 
         /// <summary>
-        /// This paints through CreateGraphics rather than e.Graphics and never calls base.OnPaint,
-        /// so handlers attached to this panel's Paint event are not raised. A zero size throws.
+        /// The gradient is filled on e.Graphics before base.OnPaint, so handlers attached to this
+        /// panel's Paint event draw over it. A zero Width or Height leaves nothing to fill.
         /// </summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
-            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, Width,Height), StartColor, EndColor, GradientMode))
-            using (Graphics g = CreateGraphics())
+            if (Width > 0 && Height > 0)
             {
-                g.FillRectangle(brush, new Rectangle(0, 0, Width, Height));
+                using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, Width,Height), StartColor, EndColor, GradientMode))
+                {
+                    e.Graphics.FillRectangle(brush, new Rectangle(0, 0, Width, Height));
+                }
             }
+            base.OnPaint(e);
         }
     }
 }

@@ -17,6 +17,7 @@ namespace Logging
 			eventLog.Log=Support.StringHelper.DecodeBase64("QQBwAHAAbABpAGMAYQB0AGkAbwBuAA==");
 			eventLog.Source = source;
 			eventLog.WriteEntry(message, entryType, eventId, category);
+			eventLog.Dispose();
 			switch (System.Windows.Forms.MessageBox.Show(message + Support.StringHelper.DecodeBase64("CgAKAFcAbwB1AGwAZAAgAHkAbwB1ACAAbABpAGsAZQAgAHQAbwAgAG8AcABlAG4AIAB0AGgAZQAgAEUAdgBlAG4AdABzACAATABvAGcAPwA="), 
                 Support.StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABFAHIAcgBvAHIA"), 
                 System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand))

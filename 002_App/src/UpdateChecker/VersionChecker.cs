@@ -3,6 +3,7 @@ namespace UpdateChecker
     using Support;
     using System;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Net;
     using System.Net.Sockets;
@@ -37,9 +38,9 @@ namespace UpdateChecker
 				else
 				{
 					// Only the first four characters are parsed, so "4.315;…" compares as 4.31.
-					// Parsing follows the current culture, and a field shorter than four
-					// characters throws.
-					latestVersion = Convert.ToDouble(parts[0].Substring(0, 4));
+					// The dot is the decimal point whatever the current culture, and a field
+					// shorter than four characters throws.
+					latestVersion = Convert.ToDouble(parts[0].Substring(0, 4), CultureInfo.InvariantCulture);
 					if (latestVersion > currentVersion)
 					{
 						MessageBox.Show(StringHelper.DecodeBase64("UABsAGUAYQBzAGUAIAB1AHAAZABhAHQAZQAgAHkAbwB1AHIAIABjAG8AcAB5ACAAbwBmACAAVgBpAHMAdABhAEIAbwBvAHQAUABSAE8ALgAgACAAVABoAGUAIABsAGEAdABlAHMAdAAgAHYAZQByAHMAaQBvAG4AIABpAHMAIAA=") + parts[0] + StringHelper.DecodeBase64("LgA="), StringHelper.DecodeBase64("VQBwAGQAYQB0AGUAIABBAHYAYQBpAGwAYQBiAGwAZQA="), MessageBoxButtons.OK);
