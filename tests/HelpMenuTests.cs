@@ -100,23 +100,30 @@ namespace Tests
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            using (MainForm form = Stage.Open())
+            try
             {
-                string newer = null, upToDate = null, menuNewer = null;
-                int result;
-                Func<int> menu = () => { Stage.Get<ToolStripMenuItem>(form, "updateMenuItem").PerformClick(); return 0; };
-                Stage.OnDialog = dialog => newer = dialog.Text;
-                Check("9.99;none", () => VersionChecker.CheckForUpdate(1.0), out result);
-                Stage.OnDialog = dialog => upToDate = dialog.Text;
-                Check("1.00;none", menu, out result);
-                Stage.OnDialog = dialog => menuNewer = dialog.Text;
-                Check("1.05;none", menu, out result);
-                Stage.OnDialog = null;
-                Thread.CurrentThread.CurrentCulture = culture;
+                using (MainForm form = Stage.Open())
+                {
+                    string newer = null, upToDate = null, menuNewer = null;
+                    int result;
+                    Func<int> menu = () => { Stage.Get<ToolStripMenuItem>(form, "updateMenuItem").PerformClick(); return 0; };
+                    Stage.OnDialog = dialog => newer = dialog.Text;
+                    Check("9.99;none", () => VersionChecker.CheckForUpdate(1.0), out result);
+                    Stage.OnDialog = dialog => upToDate = dialog.Text;
+                    Check("1.00;none", menu, out result);
+                    Stage.OnDialog = dialog => menuNewer = dialog.Text;
+                    Check("1.05;none", menu, out result);
+                    Stage.OnDialog = null;
 
-                Assert.NotNull(upToDate);
-                Assert.NotEqual(newer, upToDate);
-                Assert.Equal(newer, menuNewer);
+                    Assert.NotNull(upToDate);
+                    Assert.NotEqual(newer, upToDate);
+                    Assert.Equal(newer, menuNewer);
+                }
+            }
+            finally
+            {
+                // Later tests run on this thread.
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
