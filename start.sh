@@ -4,7 +4,7 @@
 # repository, which also receives the bootsect log and the event log.
 set -eu
 top=$(cd "$(dirname "$0")" && pwd)
-dotnet build "$top/002_App/App.csproj" -nologo -v q
+dotnet build "$top/App/App.csproj" -nologo -v q
 state=$(mktemp -d "${TMPDIR:-/tmp}/bcd-editor.XXXXXX")
 cp "$top/stubs/bcd-store.txt" "$top/stubs/version.txt" "$state/"
 export PATH="$top/stubs:$PATH"
@@ -17,7 +17,7 @@ trap 'kill $server 2>/dev/null' EXIT
 export http_proxy="http://127.0.0.1:$port"
 echo "store, version file and logs: $state"
 if [ -n "${DISPLAY:-}" ]; then
-    mono "$top/002_App/bin/Debug/net48/App.exe"
+    mono "$top/App/bin/Debug/net48/App.exe"
 else
-    xvfb-run -a mono "$top/002_App/bin/Debug/net48/App.exe"
+    xvfb-run -a mono "$top/App/bin/Debug/net48/App.exe"
 fi
