@@ -48,7 +48,7 @@ namespace App
                 // then replaced, one with the entry identifier and one with the chosen word. The
                 // same substitution is built again for the log message, so the two must stay in
                 // step.
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_BSDIO).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_VGA_BOOT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 // ReadToEnd blocks until the process closes its output. Trimming removes
                 // surrounding whitespace before the prefix check.
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
@@ -60,7 +60,7 @@ namespace App
                     // Event IDs follow one scheme: each setting has its own ID (1022–1030, and
                     // 1007 for PAE). The last argument is 1 for unexpected output and 2 for an
                     // exception. Keep this pairing when adding steps.
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_BSDIO).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1022, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_VGA_BOOT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1022, 1);
                 }
 
                 bootOption = null;
@@ -83,12 +83,12 @@ namespace App
             try
             {
                 // Same pattern as the step above, with its own command template and event ID 1023.
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_BSOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_GUI_BOOT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_BSOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1023, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_GUI_BOOT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1023, 1);
                 }
 
                 bootOption = null;
@@ -110,12 +110,12 @@ namespace App
             try
             {
                 // This template is driven by bootDebugCheckBox and logs under 1024.
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_EMS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.BOOT_DEBUG).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_EMS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1024, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.BOOT_DEBUG).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1024, 1);
                 }
 
                 bootOption = null;
@@ -139,12 +139,12 @@ namespace App
             {
                 // Driven by debugCheckBox, a separate control from debugCheck used for the 1028
                 // step.
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_KernelDebugger).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.KERNEL_DEBUG).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_KernelDebugger).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1025, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.KERNEL_DEBUG).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1025, 1);
                 }
 
                 bootOption = null;
@@ -158,12 +158,12 @@ namespace App
             {
                 // The value comes straight from bool.ToString(), so it is the text "True" or
                 // "False", not one of the fixed words. bootOption is not used in this step.
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.BTSetSysOptPolicy).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), nxCheck.Checked.ToString()), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_SOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), nxCheck.Checked.ToString()), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.BTSetSysOptPolicy).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), nxCheck.Checked.ToString()) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1026, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_SOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), nxCheck.Checked.ToString()) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1026, 1);
                 }
 
                 bootOption = null;
@@ -176,15 +176,15 @@ namespace App
             try
             {
                 // The two branches run different templates. The checked branch fills only the
-                // identifier placeholder. The unchecked branch uses the Default template, whose
+                // identifier placeholder. The unchecked branch uses the DELETE_OPTION template, whose
                 // option placeholder differs from the value placeholder used elsewhere.
                 if (hideCheck.Checked)
                 {
-                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_NoExecute).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier), false, true, true, ProcessWindowStyle.Hidden, true);
+                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_INTEGRITY_CHECKS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier), false, true, true, ProcessWindowStyle.Hidden, true);
                 }
                 else
                 {
-                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_Default).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), StringHelper.DecodeBase64("bABvAGEAZABvAHAAdABpAG8AbgBzAA==")), false, true, true, ProcessWindowStyle.Hidden, true);
+                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.DELETE_OPTION).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), StringHelper.DecodeBase64("bABvAGEAZABvAHAAdABpAG8AbgBzAA==")), false, true, true, ProcessWindowStyle.Hidden, true);
                 }
                 // BcdProcess is whichever process the branch above started.
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
@@ -197,11 +197,11 @@ namespace App
                     // ran.
                     if (hideCheck.Checked)
                     {
-                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_NoExecute).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1027, 1);
+                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_INTEGRITY_CHECKS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1027, 1);
                     }
                     else
                     {
-                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_Default).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), StringHelper.DecodeBase64("bABvAGEAZABvAHAAdABpAG8AbgBzAA==")) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1027, 1);
+                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.DELETE_OPTION).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), StringHelper.DecodeBase64("bABvAGEAZABvAHAAdABpAG8AbgBzAA==")) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1027, 1);
                     }
                 }
             }
@@ -222,12 +222,12 @@ namespace App
 
             try
             {
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_DataExecutionPrevention).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_DEP).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_DataExecutionPrevention).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1028, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_DEP).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1028, 1);
                 }
 
                 bootOption = null;
@@ -250,13 +250,13 @@ namespace App
                 try
                 {
                     // The checked branch sets a value. The unchecked branch below goes through the
-                    // Default template with a fixed option name instead.
-                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_numproc).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                    // DELETE_OPTION template with a fixed option name instead.
+                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_CPU_LIMIT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                     cmdOuput2 = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                     if (!cmdOuput2.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                     {
-                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_numproc).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1029, 1);
+                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_CPU_LIMIT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1029, 1);
                     }
 
                     bootOption = null;
@@ -268,13 +268,13 @@ namespace App
             }
             else
             {
-                // Here the fixed word fills the option placeholder of the Default template, not
+                // Here the fixed word fills the option placeholder of the DELETE_OPTION template, not
                 // the value placeholder.
                 bootOption = StringHelper.DecodeBase64("bgB1AG0AcAByAG8AYwA=");
 
                 try
                 {
-                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_Default).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.DELETE_OPTION).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                     cmdOuput2 = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                     // Like the 1027 step, this also accepts the second fixed ending as success.
@@ -282,7 +282,7 @@ namespace App
                     {
                         // Both CPU branches share event ID 1029, so the message text is the only
                         // way to tell them apart.
-                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_Default).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1029, 1);
+                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.DELETE_OPTION).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1029, 1);
                     }
 
                     bootOption = null;
@@ -300,12 +300,12 @@ namespace App
                 bootOption = memoryLimitBox.Value.ToString();
                 try
                 {
-                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_truncatememory).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_MEM_LIMIT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                     cmdOuput2 = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                     if (!cmdOuput2.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                     {
-                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_truncatememory).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1030, 1);
+                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_MEM_LIMIT).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1030, 1);
                     }
 
                     bootOption = null;
@@ -317,17 +317,17 @@ namespace App
             }
             else
             {
-                // Mirrors the CPU branch: a fixed option name goes through the Default template.
+                // Mirrors the CPU branch: a fixed option name goes through the DELETE_OPTION template.
                 bootOption = StringHelper.DecodeBase64("cgBlAG0AbwB2AGUAbQBlAG0AbwByAHkA");
                 try
                 {
-                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_Default).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                    BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.DELETE_OPTION).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                     cmdOuput2 = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
-                    // The same second accepted ending as the other Default-template steps.
+                    // The same second accepted ending as the other DELETE_OPTION steps.
                     if (!cmdOuput2.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")) && !cmdOuput2.EndsWith(StringHelper.DecodeBase64("RQBsAGUAbQBlAG4AdAAgAG4AbwB0ACAAZgBvAHUAbgBkAC4A")))
                     {
-                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_Default).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1030, 1);
+                        new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.DELETE_OPTION).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQBvAA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput2, this.Name, EventLogEntryType.Error, 1030, 1);
                     }
 
                     bootOption = null;
@@ -351,13 +351,13 @@ namespace App
 
             try
             {
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_pae).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_PAE).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
                     // PAE logs under 1007, outside the 1022–1030 range used by the other steps.
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.setbcdSettings_pae).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1007, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_PAE).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1007, 1);
                 }
 
                 bootOption = null;

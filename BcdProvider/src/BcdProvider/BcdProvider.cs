@@ -291,7 +291,7 @@ namespace BcdProvider
             [@enum.StringValue(" /delete %i /f /cleanup")]
             DELETE_ENTRY,
             [@enum.StringValue("  /deletevalue %i %o")]
-            setbcdSettings_Default,
+            DELETE_OPTION,
             [@enum.StringValue(" /set %i osdevice partition=%v")]
             SET_PARTITION_OS,
             [@enum.StringValue(" /set %i device partition=%v")]
@@ -303,21 +303,21 @@ namespace BcdProvider
             [@enum.StringValue(" /set %i systemroot \"%f\"")]
             SET_OS_ROOT,
             [@enum.StringValue(" /set %i NUMPROC %v")]
-            setbcdSettings_numproc,
+            SET_CPU_LIMIT,
             [@enum.StringValue(" /set %i REMOVEMEMORY %v")]
-            setbcdSettings_truncatememory,
+            SET_MEM_LIMIT,
             [@enum.StringValue(" /set %i NX \"%v\"")]
-            setbcdSettings_DataExecutionPrevention,
+            SET_DEP,
             [@enum.StringValue(" /set %i PAE \"%v\"")]
-            setbcdSettings_pae,
+            SET_PAE,
             [@enum.StringValue(" /set %i SOS \"%v\"")]
-            BTSetSysOptPolicy,
+            SET_SOS,
             [@enum.StringValue(" /set %i loadoptions DDISABLE_INTEGRITY_CHECKS")]
-            setbcdSettings_NoExecute,
+            SET_INTEGRITY_CHECKS,
             [@enum.StringValue(" /set %i vga \"%v\"")]
-            setbcdSettings_BSDIO,
+            SET_VGA_BOOT,
             [@enum.StringValue(" /set %i quietboot \"%v\"")]
-            setbcdSettings_BSOS,
+            SET_GUI_BOOT,
             [@enum.StringValue(" /enum")]
             LIST_ENTRIES,
             [@enum.StringValue(" /enum ALL")]
@@ -331,9 +331,9 @@ namespace BcdProvider
             [@enum.StringValue(" /displayorder %i /addlast")]
             SET_DISPLAY_ORDER_ADD_LAST,
             [@enum.StringValue(" /bootdebug %i %v")]
-            setbcdSettings_EMS,
+            BOOT_DEBUG,
             [@enum.StringValue(" /debug %i %v")]
-            setbcdSettings_KernelDebugger,
+            KERNEL_DEBUG,
         }
 
         idllfunc.idllfunc idll;
