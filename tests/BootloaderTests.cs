@@ -16,10 +16,10 @@ namespace Tests
             {
                 Stage.Get<RadioButton>(form, radio).Checked = true;
             }
-            Stage.Get<ComboBox>(form, "bootOrderCombo").Text = drive;
-            Stage.Get<CheckBox>(form, "bootloaderCheckBox").Checked = force;
+            Stage.Get<ComboBox>(form, "bootloaderDriveCombo").Text = drive;
+            Stage.Get<CheckBox>(form, "forceBootloaderCheckBox").Checked = force;
             File.Delete(Stage.BootsectLog);
-            shown = Stage.Answer(Stage.Get<Button>(form, "resetButton").PerformClick, DialogResult.OK);
+            shown = Stage.Answer(Stage.Get<Button>(form, "installBootloaderButton").PerformClick, DialogResult.OK);
             return File.Exists(Stage.BootsectLog) ? File.ReadAllText(Stage.BootsectLog).Trim() : null;
         }
 
@@ -29,9 +29,9 @@ namespace Tests
             using (MainForm form = Stage.Open())
             {
                 MessageBoxButtons[] shown;
-                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT60_ALL_FORCE.GetStringValue().Trim(), Install(form, out shown, "", true, "bootloaderRadioFirst", "ImageRadio"));
+                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT60_ALL_FORCE.GetStringValue().Trim(), Install(form, out shown, "", true, "vistaBootloaderRadio", "allVolumesRadio"));
                 Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OK }, shown);
-                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT52_SYS.GetStringValue().Trim(), Install(form, out shown, "", false, "bootloaderRadioSecond", "GuestRadio"));
+                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT52_SYS.GetStringValue().Trim(), Install(form, out shown, "", false, "legacyBootloaderRadio", "systemVolumeRadio"));
             }
         }
 
@@ -41,8 +41,8 @@ namespace Tests
             using (MainForm form = Stage.Open())
             {
                 MessageBoxButtons[] shown;
-                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT52_DRIVE.GetStringValue().Replace("%d", "E:").Trim(), Install(form, out shown, "E:", false, "bootloaderRadioSecond", "HostRadio"));
-                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT60_DRIVE_FORCE.GetStringValue().Replace("%d", "F:").Trim(), Install(form, out shown, "F:", true, "bootloaderRadioFirst", "HostRadio"));
+                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT52_DRIVE.GetStringValue().Replace("%d", "E:").Trim(), Install(form, out shown, "E:", false, "legacyBootloaderRadio", "driveRadio"));
+                Assert.Equal(Bcd.BOOT_SECT_COMMANDS.NT60_DRIVE_FORCE.GetStringValue().Replace("%d", "F:").Trim(), Install(form, out shown, "F:", true, "vistaBootloaderRadio", "driveRadio"));
             }
         }
 
@@ -52,9 +52,9 @@ namespace Tests
             using (MainForm form = Stage.Open())
             {
                 MessageBoxButtons[] shown;
-                Assert.Null(Install(form, out shown, "", false, "ImageRadio"));
+                Assert.Null(Install(form, out shown, "", false, "allVolumesRadio"));
                 Assert.Equal(new MessageBoxButtons[] { MessageBoxButtons.OK }, shown);
-                Assert.Null(Install(form, out shown, "", false, "bootloaderRadioFirst", "HostRadio"));
+                Assert.Null(Install(form, out shown, "", false, "vistaBootloaderRadio", "driveRadio"));
                 Assert.Single(shown);
             }
         }

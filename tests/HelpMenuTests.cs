@@ -132,7 +132,7 @@ namespace Tests
         {
             using (MainForm form = Stage.Open())
             {
-                ToolStripMenuItem help = Stage.Get<ToolStripMenuItem>(form, "helpMenu");
+                ToolStripMenuItem help = Stage.Get<ToolStripMenuItem>(form, "contentsMenuItem");
                 File.Delete(Stage.HelpLog);
                 help.PerformClick();
                 string listTopic = Stage.WaitForFile(Stage.HelpLog);

@@ -73,7 +73,7 @@ namespace Tests
             using (MainForm form = Stage.Open())
             {
                 Label status = Stage.Get<Label>(form, "statusLabel");
-                foreach (string name in new[] { "OsListBox", "DefaultCheckBox", "DescriptionTextBox", "DeviceComboBox", "addButton", "deleteButton", "moveUpButton", "moveDownButton", "advancedApplyButton", "timeoutLabel", "entryCombo", "resetButton", "bootloaderRadioFirst", "bootloaderRadioSecond" })
+                foreach (string name in new[] { "OsListBox", "DefaultCheckBox", "renameTextBox", "bootDriveComboBox", "addButton", "deleteButton", "moveUpButton", "moveDownButton", "advancedApplyButton", "timeoutLabel", "entryCombo", "installBootloaderButton", "vistaBootloaderRadio", "legacyBootloaderRadio" })
                 {
                     Control control = Stage.Get<Control>(form, name);
                     Stage.Raise(control, "OnMouseEnter");
@@ -90,19 +90,19 @@ namespace Tests
             using (MainForm form = Stage.Open())
             {
                 ListBox list = Stage.Get<ListBox>(form, "OsListBox");
-                CheckBox rename = Stage.Get<CheckBox>(form, "autoSaveCheck");
+                CheckBox rename = Stage.Get<CheckBox>(form, "renameCheckBox");
                 CheckBox drive = Stage.Get<CheckBox>(form, "bootDriveCheckBox");
                 CheckBox isDefault = Stage.Get<CheckBox>(form, "DefaultCheckBox");
                 list.SelectedIndex = 1;
 
-                Stage.Get<TextBox>(form, "DescriptionTextBox").Text = "Renamed";
+                Stage.Get<TextBox>(form, "renameTextBox").Text = "Renamed";
                 Assert.True(rename.Checked);
-                Stage.Get<TextBox>(form, "DescriptionTextBox").Text = SampleOrder[1];
+                Stage.Get<TextBox>(form, "renameTextBox").Text = SampleOrder[1];
                 Assert.False(rename.Checked);
 
-                Stage.Get<ComboBox>(form, "DeviceComboBox").Text = "partition=E:";
+                Stage.Get<ComboBox>(form, "bootDriveComboBox").Text = "partition=E:";
                 Assert.True(drive.Checked);
-                Stage.Get<ComboBox>(form, "DeviceComboBox").Text = "partition=D:";
+                Stage.Get<ComboBox>(form, "bootDriveComboBox").Text = "partition=D:";
                 Assert.False(drive.Checked);
 
                 isDefault.Checked = true;

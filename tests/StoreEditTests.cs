@@ -30,7 +30,7 @@ namespace Tests
 
         static Bcd.WIN_OS_LOADER Apply(MainForm form, bool on)
         {
-            foreach (string name in new[] { "hypervisorCheck", "quietBootCheckBox", "bootDebugCheckBox", "debugCheckBox", "nxCheck", "hideCheck", "debugCheck", "bootMenuCheck", "limitMemoryCheck", "paeCheckBox" })
+            foreach (string name in new[] { "vgaBootCheckBox", "quietBootCheckBox", "bootDebugCheckBox", "debugCheckBox", "sosCheckBox", "noIntegrityChecksCheckBox", "depCheckBox", "cpuLimitCheckBox", "limitMemoryCheck", "paeCheckBox" })
             {
                 Stage.Get<CheckBox>(form, name).Checked = on;
             }

@@ -31,7 +31,7 @@ namespace App
             // template. Each step assigns it again before use.
             String bootOption = null;
 
-            if (hypervisorCheck.Checked)
+            if (vgaBootCheckBox.Checked)
             {
                 // The check box picks one of two fixed words for the value placeholder. The same
                 // two-word pattern is used for the other on/off options further down.
@@ -137,7 +137,7 @@ namespace App
 
             try
             {
-                // Driven by debugCheckBox, a separate control from debugCheck used for the 1028
+                // Driven by debugCheckBox, a separate control from depCheckBox used for the 1028
                 // step.
                 BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.KERNEL_DEBUG).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), bootOption), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
@@ -158,12 +158,12 @@ namespace App
             {
                 // The value comes straight from bool.ToString(), so it is the text "True" or
                 // "False", not one of the fixed words. bootOption is not used in this step.
-                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_SOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), nxCheck.Checked.ToString()), false, true, true, ProcessWindowStyle.Hidden, true);
+                BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_SOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), sosCheckBox.Checked.ToString()), false, true, true, ProcessWindowStyle.Hidden, true);
                 String cmdOuput = BcdProcess.StandardOutput.ReadToEnd().Trim();
 
                 if (!cmdOuput.StartsWith(StringHelper.DecodeBase64("VABoAGUAIABvAHAAZQByAGEAdABpAG8AbgAgAGMAbwBtAHAAbABlAHQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=")))
                 {
-                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_SOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), nxCheck.Checked.ToString()) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1026, 1);
+                    new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_SOS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier).Replace(StringHelper.DecodeBase64("JQB2AA=="), sosCheckBox.Checked.ToString()) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1026, 1);
                 }
 
                 bootOption = null;
@@ -178,7 +178,7 @@ namespace App
                 // The two branches run different templates. The checked branch fills only the
                 // identifier placeholder. The unchecked branch uses the DELETE_OPTION template, whose
                 // option placeholder differs from the value placeholder used elsewhere.
-                if (hideCheck.Checked)
+                if (noIntegrityChecksCheckBox.Checked)
                 {
                     BcdProcess = new BcdProvider.BcdProvider.processHandle(StoreManager.bcdLocation, EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_INTEGRITY_CHECKS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier), false, true, true, ProcessWindowStyle.Hidden, true);
                 }
@@ -195,7 +195,7 @@ namespace App
                 {
                     // The log message rebuilds the same command text as the branch that actually
                     // ran.
-                    if (hideCheck.Checked)
+                    if (noIntegrityChecksCheckBox.Checked)
                     {
                         new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIABhAG4AIABlAHIAcgBvAHIAIAB3AGgAaQBsAGUAIABhAHQAdABlAG0AcAB0AGkAbgBnACAAdABvACAAcgB1AG4AIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAYwBvAG0AbQBhAG4AZAA6AAoACgA=") + EnumExtensions.GetStringValue(BcdProvider.BcdProvider.BCD_COMMANDS.SET_INTEGRITY_CHECKS).Replace(StringHelper.DecodeBase64("JQBpAA=="), osIdentifier) + StringHelper.DecodeBase64("CgAKAA==") + cmdOuput, this.Name, EventLogEntryType.Error, 1027, 1);
                     }
@@ -210,9 +210,9 @@ namespace App
                 new EventLogger(StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AIABkAGUAdABlAGMAdABlAGQAIAB0AGgAZQAgAGYAbwBsAGwAbwB3AGkAbgBnACAAZQByAHIAbwByACAAdwBoAGkAbABlACAAYQB0AHQAZQBtAHAAdABpAG4AZwAgAHQAbwAgAHUAcABkAGEAdABlACAARAByAGkAdgBlAHIAIABTAGkAZwBuAGkAbgBnACAAZgBvAHIAIAAnAA==") + osIdentifier + StringHelper.DecodeBase64("JwAuAAoACgA=") + ex.Message, this.Name, EventLogEntryType.Error, 1027, 2);
             }
 
-            if (debugCheck.Checked)
+            if (depCheckBox.Checked)
             {
-                // Two fixed policy words, chosen by debugCheck, replace the value placeholder.
+                // Two fixed policy words, chosen by depCheckBox, replace the value placeholder.
                 bootOption = StringHelper.DecodeBase64("TwBwAHQASQBuAA==");
             }
             else
@@ -239,7 +239,7 @@ namespace App
 
             // Declared once because both the CPU and memory steps assign it in every branch.
             String cmdOuput2;
-            if (bootMenuCheck.Checked)
+            if (cpuLimitCheckBox.Checked)
             {
                 // The decimal keeps its scale when converted, so the text matches what the box
                 // holds. For example, 4 becomes "4".

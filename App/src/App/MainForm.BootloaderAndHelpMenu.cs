@@ -26,15 +26,15 @@ namespace App
             string command = null;
             bool installVista = false;
             bool valid = true;
-            bool force = this.bootloaderCheckBox.Checked;
+            bool force = this.forceBootloaderCheckBox.Checked;
 
             // The cursor is restored at the end of the method on both the valid and invalid paths.
             this.Cursor = Cursors.WaitCursor;
-            if (this.bootloaderRadioFirst.Checked)
+            if (this.vistaBootloaderRadio.Checked)
             {
                 installVista = true;
             }
-            else if (this.bootloaderRadioSecond.Checked)
+            else if (this.legacyBootloaderRadio.Checked)
             {
                 installVista = false;
             }
@@ -44,15 +44,15 @@ namespace App
                 // still runs, but valid is already false, so nothing is executed.
                 valid = false;
             }
-            if (this.ImageRadio.Checked)
+            if (this.allVolumesRadio.Checked)
             {
                 target = StringHelper.DecodeBase64("QQBMAEwA");
             }
-            else if (this.GuestRadio.Checked)
+            else if (this.systemVolumeRadio.Checked)
             {
                 target = StringHelper.DecodeBase64("UwBZAFMA");
             }
-            else if (this.HostRadio.Checked)
+            else if (this.driveRadio.Checked)
             {
                 target = StringHelper.DecodeBase64("RABSAFYA");
             }
@@ -95,7 +95,7 @@ namespace App
                     {
                         // Only the specific-drive option needs a drive. An empty combo clears
                         // valid instead of building a command with the placeholder left in it.
-                        if (this.bootOrderCombo.Text != null && this.bootOrderCombo.Text != "")
+                        if (this.bootloaderDriveCombo.Text != null && this.bootloaderDriveCombo.Text != "")
                         {
                             if (force)
                             {
@@ -103,11 +103,11 @@ namespace App
                                 // placeholder token in the command template. The text is inserted
                                 // unchanged, so it must already be in the form the template
                                 // expects.
-                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT60_DRIVE_FORCE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootOrderCombo.Text);
+                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT60_DRIVE_FORCE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootloaderDriveCombo.Text);
                             }
                             else
                             {
-                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT60_DRIVE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootOrderCombo.Text);
+                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT60_DRIVE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootloaderDriveCombo.Text);
                             }
                         }
                         else
@@ -144,15 +144,15 @@ namespace App
                     }
                     else if (target == StringHelper.DecodeBase64("RABSAFYA"))
                     {
-                        if (this.bootOrderCombo.Text != null && this.bootOrderCombo.Text != "")
+                        if (this.bootloaderDriveCombo.Text != null && this.bootloaderDriveCombo.Text != "")
                         {
                             if (force)
                             {
-                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT52_DRIVE_FORCE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootOrderCombo.Text);
+                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT52_DRIVE_FORCE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootloaderDriveCombo.Text);
                             }
                             else
                             {
-                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT52_DRIVE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootOrderCombo.Text);
+                                command = EnumExtensions.GetStringValue(BcdProvider.BOOT_SECT_COMMANDS.NT52_DRIVE).Replace(StringHelper.DecodeBase64("JQBkAA=="), this.bootloaderDriveCombo.Text);
                             }
                         }
                         else

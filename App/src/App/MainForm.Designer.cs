@@ -12,7 +12,7 @@ namespace App
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.contentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.updateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.topPanel = new System.Windows.Forms.Panel();
@@ -22,9 +22,9 @@ namespace App
             this.OsListBox = new System.Windows.Forms.ListBox();
             this.moveUpButton = new System.Windows.Forms.Button();
             this.moveDownButton = new System.Windows.Forms.Button();
-            this.DescriptionTextBox = new System.Windows.Forms.TextBox();
-            this.autoSaveCheck = new System.Windows.Forms.CheckBox();
-            this.DeviceComboBox = new System.Windows.Forms.ComboBox();
+            this.renameTextBox = new System.Windows.Forms.TextBox();
+            this.renameCheckBox = new System.Windows.Forms.CheckBox();
+            this.bootDriveComboBox = new System.Windows.Forms.ComboBox();
             this.bootDriveCheckBox = new System.Windows.Forms.CheckBox();
             this.DefaultCheckBox = new System.Windows.Forms.CheckBox();
             this.timeoutLabel = new System.Windows.Forms.Label();
@@ -41,26 +41,26 @@ namespace App
             this.deleteButton = new System.Windows.Forms.Button();
             this.backupPanel = new System.Windows.Forms.Panel();
             this.bootloaderPanel = new System.Windows.Forms.Panel();
-            this.bootloaderRadioFirst = new System.Windows.Forms.RadioButton();
-            this.bootloaderRadioSecond = new System.Windows.Forms.RadioButton();
-            this.resetButton = new System.Windows.Forms.Button();
-            this.bottomPanel = new System.Windows.Forms.Panel();
-            this.ImageRadio = new System.Windows.Forms.RadioButton();
-            this.GuestRadio = new System.Windows.Forms.RadioButton();
-            this.HostRadio = new System.Windows.Forms.RadioButton();
-            this.bootOrderCombo = new System.Windows.Forms.ComboBox();
-            this.bootloaderCheckBox = new System.Windows.Forms.CheckBox();
+            this.vistaBootloaderRadio = new System.Windows.Forms.RadioButton();
+            this.legacyBootloaderRadio = new System.Windows.Forms.RadioButton();
+            this.installBootloaderButton = new System.Windows.Forms.Button();
+            this.bootloaderTargetPanel = new System.Windows.Forms.Panel();
+            this.allVolumesRadio = new System.Windows.Forms.RadioButton();
+            this.systemVolumeRadio = new System.Windows.Forms.RadioButton();
+            this.driveRadio = new System.Windows.Forms.RadioButton();
+            this.bootloaderDriveCombo = new System.Windows.Forms.ComboBox();
+            this.forceBootloaderCheckBox = new System.Windows.Forms.CheckBox();
             this.advancedPanel = new System.Windows.Forms.Panel();
             this.entryCombo = new System.Windows.Forms.ComboBox();
-            this.hypervisorCheck = new System.Windows.Forms.CheckBox();
+            this.vgaBootCheckBox = new System.Windows.Forms.CheckBox();
             this.quietBootCheckBox = new System.Windows.Forms.CheckBox();
             this.bootDebugCheckBox = new System.Windows.Forms.CheckBox();
             this.debugCheckBox = new System.Windows.Forms.CheckBox();
-            this.nxCheck = new System.Windows.Forms.CheckBox();
-            this.hideCheck = new System.Windows.Forms.CheckBox();
-            this.debugCheck = new System.Windows.Forms.CheckBox();
+            this.sosCheckBox = new System.Windows.Forms.CheckBox();
+            this.noIntegrityChecksCheckBox = new System.Windows.Forms.CheckBox();
+            this.depCheckBox = new System.Windows.Forms.CheckBox();
             this.paeCheckBox = new System.Windows.Forms.CheckBox();
-            this.bootMenuCheck = new System.Windows.Forms.CheckBox();
+            this.cpuLimitCheckBox = new System.Windows.Forms.CheckBox();
             this.cpuLimitBox = new System.Windows.Forms.NumericUpDown();
             this.limitMemoryCheck = new System.Windows.Forms.CheckBox();
             this.memoryLimitBox = new System.Windows.Forms.NumericUpDown();
@@ -71,7 +71,7 @@ namespace App
             this.listPanel.SuspendLayout();
             this.actionPanel.SuspendLayout();
             this.bootloaderPanel.SuspendLayout();
-            this.bottomPanel.SuspendLayout();
+            this.bootloaderTargetPanel.SuspendLayout();
             this.advancedPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cpuLimitBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.memoryLimitBox)).BeginInit();
@@ -88,15 +88,15 @@ namespace App
             // 
             this.HelpMenuItem.Name = "HelpMenuItem";
             this.HelpMenuItem.Text = "Help";
-            this.HelpMenuItem.DropDownItems.Add(this.helpMenu);
+            this.HelpMenuItem.DropDownItems.Add(this.contentsMenuItem);
             this.HelpMenuItem.DropDownItems.Add(this.aboutMenuItem);
             this.HelpMenuItem.DropDownItems.Add(this.updateMenuItem);
             // 
-            // helpMenu
+            // contentsMenuItem
             // 
-            this.helpMenu.Name = "helpMenu";
-            this.helpMenu.Text = "Contents";
-            this.helpMenu.Click += new System.EventHandler(this.ShowContextHelp);
+            this.contentsMenuItem.Name = "contentsMenuItem";
+            this.contentsMenuItem.Text = "Contents";
+            this.contentsMenuItem.Click += new System.EventHandler(this.ShowContextHelp);
             // 
             // aboutMenuItem
             // 
@@ -140,9 +140,9 @@ namespace App
             this.listPanel.Controls.Add(this.OsListBox);
             this.listPanel.Controls.Add(this.moveUpButton);
             this.listPanel.Controls.Add(this.moveDownButton);
-            this.listPanel.Controls.Add(this.DescriptionTextBox);
-            this.listPanel.Controls.Add(this.autoSaveCheck);
-            this.listPanel.Controls.Add(this.DeviceComboBox);
+            this.listPanel.Controls.Add(this.renameTextBox);
+            this.listPanel.Controls.Add(this.renameCheckBox);
+            this.listPanel.Controls.Add(this.bootDriveComboBox);
             this.listPanel.Controls.Add(this.bootDriveCheckBox);
             this.listPanel.Controls.Add(this.DefaultCheckBox);
             this.listPanel.Controls.Add(this.timeoutLabel);
@@ -183,30 +183,30 @@ namespace App
             this.moveDownButton.MouseEnter += new System.EventHandler(this.OnMoveDownHelpClick);
             this.moveDownButton.MouseLeave += new System.EventHandler(this.OnMoveDownCleared);
             // 
-            // DescriptionTextBox
+            // renameTextBox
             // 
-            this.DescriptionTextBox.Location = new System.Drawing.Point(320, 80);
-            this.DescriptionTextBox.Name = "DescriptionTextBox";
-            this.DescriptionTextBox.Size = new System.Drawing.Size(200, 23);
-            this.DescriptionTextBox.TextChanged += new System.EventHandler(this.OnEntryTextChanged);
-            this.DescriptionTextBox.MouseEnter += new System.EventHandler(this.OnRenameHelpClick);
-            this.DescriptionTextBox.MouseLeave += new System.EventHandler(this.OnRenameCleared);
+            this.renameTextBox.Location = new System.Drawing.Point(320, 80);
+            this.renameTextBox.Name = "renameTextBox";
+            this.renameTextBox.Size = new System.Drawing.Size(200, 23);
+            this.renameTextBox.TextChanged += new System.EventHandler(this.OnEntryTextChanged);
+            this.renameTextBox.MouseEnter += new System.EventHandler(this.OnRenameHelpClick);
+            this.renameTextBox.MouseLeave += new System.EventHandler(this.OnRenameCleared);
             // 
-            // autoSaveCheck
+            // renameCheckBox
             // 
-            this.autoSaveCheck.AutoSize = true;
-            this.autoSaveCheck.Location = new System.Drawing.Point(530, 80);
-            this.autoSaveCheck.Name = "autoSaveCheck";
-            this.autoSaveCheck.Text = "Rename";
+            this.renameCheckBox.AutoSize = true;
+            this.renameCheckBox.Location = new System.Drawing.Point(530, 80);
+            this.renameCheckBox.Name = "renameCheckBox";
+            this.renameCheckBox.Text = "Rename";
             // 
-            // DeviceComboBox
+            // bootDriveComboBox
             // 
-            this.DeviceComboBox.Location = new System.Drawing.Point(320, 110);
-            this.DeviceComboBox.Name = "DeviceComboBox";
-            this.DeviceComboBox.Size = new System.Drawing.Size(200, 23);
-            this.DeviceComboBox.TextChanged += new System.EventHandler(this.OnDeviceSelectionChanged);
-            this.DeviceComboBox.MouseEnter += new System.EventHandler(this.OnBootDriveHelpClick);
-            this.DeviceComboBox.MouseLeave += new System.EventHandler(this.OnBootDriveCleared);
+            this.bootDriveComboBox.Location = new System.Drawing.Point(320, 110);
+            this.bootDriveComboBox.Name = "bootDriveComboBox";
+            this.bootDriveComboBox.Size = new System.Drawing.Size(200, 23);
+            this.bootDriveComboBox.TextChanged += new System.EventHandler(this.OnDeviceSelectionChanged);
+            this.bootDriveComboBox.MouseEnter += new System.EventHandler(this.OnBootDriveHelpClick);
+            this.bootDriveComboBox.MouseLeave += new System.EventHandler(this.OnBootDriveCleared);
             // 
             // bootDriveCheckBox
             // 
@@ -333,83 +333,83 @@ namespace App
             this.bootloaderPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bootloaderPanel.Name = "bootloaderPanel";
             this.bootloaderPanel.Size = new System.Drawing.Size(0, 110);
-            this.bootloaderPanel.Controls.Add(this.bootloaderRadioFirst);
-            this.bootloaderPanel.Controls.Add(this.bootloaderRadioSecond);
-            this.bootloaderPanel.Controls.Add(this.bottomPanel);
-            this.bootloaderPanel.Controls.Add(this.resetButton);
+            this.bootloaderPanel.Controls.Add(this.vistaBootloaderRadio);
+            this.bootloaderPanel.Controls.Add(this.legacyBootloaderRadio);
+            this.bootloaderPanel.Controls.Add(this.bootloaderTargetPanel);
+            this.bootloaderPanel.Controls.Add(this.installBootloaderButton);
             // 
-            // bootloaderRadioFirst
+            // vistaBootloaderRadio
             // 
-            this.bootloaderRadioFirst.AutoSize = true;
-            this.bootloaderRadioFirst.Location = new System.Drawing.Point(10, 8);
-            this.bootloaderRadioFirst.Name = "bootloaderRadioFirst";
-            this.bootloaderRadioFirst.Text = "Boot code for bootmgr (/nt60)";
-            this.bootloaderRadioFirst.MouseEnter += new System.EventHandler(this.ShowSystemBootloaderHelp);
-            this.bootloaderRadioFirst.MouseLeave += new System.EventHandler(this.OnSystemHelpLeave);
+            this.vistaBootloaderRadio.AutoSize = true;
+            this.vistaBootloaderRadio.Location = new System.Drawing.Point(10, 8);
+            this.vistaBootloaderRadio.Name = "vistaBootloaderRadio";
+            this.vistaBootloaderRadio.Text = "Boot code for bootmgr (/nt60)";
+            this.vistaBootloaderRadio.MouseEnter += new System.EventHandler(this.ShowSystemBootloaderHelp);
+            this.vistaBootloaderRadio.MouseLeave += new System.EventHandler(this.OnSystemHelpLeave);
             // 
-            // bootloaderRadioSecond
+            // legacyBootloaderRadio
             // 
-            this.bootloaderRadioSecond.AutoSize = true;
-            this.bootloaderRadioSecond.Location = new System.Drawing.Point(10, 33);
-            this.bootloaderRadioSecond.Name = "bootloaderRadioSecond";
-            this.bootloaderRadioSecond.Text = "Boot code for ntldr (/nt52)";
-            this.bootloaderRadioSecond.MouseEnter += new System.EventHandler(this.ShowLegacyBootloaderHelp);
-            this.bootloaderRadioSecond.MouseLeave += new System.EventHandler(this.OnLegacyHelpLeave);
+            this.legacyBootloaderRadio.AutoSize = true;
+            this.legacyBootloaderRadio.Location = new System.Drawing.Point(10, 33);
+            this.legacyBootloaderRadio.Name = "legacyBootloaderRadio";
+            this.legacyBootloaderRadio.Text = "Boot code for ntldr (/nt52)";
+            this.legacyBootloaderRadio.MouseEnter += new System.EventHandler(this.ShowLegacyBootloaderHelp);
+            this.legacyBootloaderRadio.MouseLeave += new System.EventHandler(this.OnLegacyHelpLeave);
             // 
-            // resetButton
+            // installBootloaderButton
             // 
-            this.resetButton.Location = new System.Drawing.Point(10, 70);
-            this.resetButton.Name = "resetButton";
-            this.resetButton.Size = new System.Drawing.Size(160, 25);
-            this.resetButton.Text = "Install boot code";
-            this.resetButton.Click += new System.EventHandler(this.ApplyBootChange);
-            this.resetButton.MouseEnter += new System.EventHandler(this.ShowOptionsHelp);
-            this.resetButton.MouseLeave += new System.EventHandler(this.OnOptionsHelpLeave);
+            this.installBootloaderButton.Location = new System.Drawing.Point(10, 70);
+            this.installBootloaderButton.Name = "installBootloaderButton";
+            this.installBootloaderButton.Size = new System.Drawing.Size(160, 25);
+            this.installBootloaderButton.Text = "Install boot code";
+            this.installBootloaderButton.Click += new System.EventHandler(this.ApplyBootChange);
+            this.installBootloaderButton.MouseEnter += new System.EventHandler(this.ShowOptionsHelp);
+            this.installBootloaderButton.MouseLeave += new System.EventHandler(this.OnOptionsHelpLeave);
             // 
-            // bottomPanel
+            // bootloaderTargetPanel
             // 
-            this.bottomPanel.Location = new System.Drawing.Point(260, 4);
-            this.bottomPanel.Name = "bottomPanel";
-            this.bottomPanel.Size = new System.Drawing.Size(400, 100);
-            this.bottomPanel.Controls.Add(this.ImageRadio);
-            this.bottomPanel.Controls.Add(this.GuestRadio);
-            this.bottomPanel.Controls.Add(this.HostRadio);
-            this.bottomPanel.Controls.Add(this.bootOrderCombo);
-            this.bottomPanel.Controls.Add(this.bootloaderCheckBox);
+            this.bootloaderTargetPanel.Location = new System.Drawing.Point(260, 4);
+            this.bootloaderTargetPanel.Name = "bootloaderTargetPanel";
+            this.bootloaderTargetPanel.Size = new System.Drawing.Size(400, 100);
+            this.bootloaderTargetPanel.Controls.Add(this.allVolumesRadio);
+            this.bootloaderTargetPanel.Controls.Add(this.systemVolumeRadio);
+            this.bootloaderTargetPanel.Controls.Add(this.driveRadio);
+            this.bootloaderTargetPanel.Controls.Add(this.bootloaderDriveCombo);
+            this.bootloaderTargetPanel.Controls.Add(this.forceBootloaderCheckBox);
             // 
-            // ImageRadio
+            // allVolumesRadio
             // 
-            this.ImageRadio.AutoSize = true;
-            this.ImageRadio.Location = new System.Drawing.Point(0, 4);
-            this.ImageRadio.Name = "ImageRadio";
-            this.ImageRadio.Text = "All volumes";
+            this.allVolumesRadio.AutoSize = true;
+            this.allVolumesRadio.Location = new System.Drawing.Point(0, 4);
+            this.allVolumesRadio.Name = "allVolumesRadio";
+            this.allVolumesRadio.Text = "All volumes";
             // 
-            // GuestRadio
+            // systemVolumeRadio
             // 
-            this.GuestRadio.AutoSize = true;
-            this.GuestRadio.Location = new System.Drawing.Point(0, 29);
-            this.GuestRadio.Name = "GuestRadio";
-            this.GuestRadio.Text = "System volume";
+            this.systemVolumeRadio.AutoSize = true;
+            this.systemVolumeRadio.Location = new System.Drawing.Point(0, 29);
+            this.systemVolumeRadio.Name = "systemVolumeRadio";
+            this.systemVolumeRadio.Text = "System volume";
             // 
-            // HostRadio
+            // driveRadio
             // 
-            this.HostRadio.AutoSize = true;
-            this.HostRadio.Location = new System.Drawing.Point(0, 54);
-            this.HostRadio.Name = "HostRadio";
-            this.HostRadio.Text = "Drive";
+            this.driveRadio.AutoSize = true;
+            this.driveRadio.Location = new System.Drawing.Point(0, 54);
+            this.driveRadio.Name = "driveRadio";
+            this.driveRadio.Text = "Drive";
             // 
-            // bootOrderCombo
+            // bootloaderDriveCombo
             // 
-            this.bootOrderCombo.Location = new System.Drawing.Point(100, 52);
-            this.bootOrderCombo.Name = "bootOrderCombo";
-            this.bootOrderCombo.Size = new System.Drawing.Size(80, 23);
+            this.bootloaderDriveCombo.Location = new System.Drawing.Point(100, 52);
+            this.bootloaderDriveCombo.Name = "bootloaderDriveCombo";
+            this.bootloaderDriveCombo.Size = new System.Drawing.Size(80, 23);
             // 
-            // bootloaderCheckBox
+            // forceBootloaderCheckBox
             // 
-            this.bootloaderCheckBox.AutoSize = true;
-            this.bootloaderCheckBox.Location = new System.Drawing.Point(220, 4);
-            this.bootloaderCheckBox.Name = "bootloaderCheckBox";
-            this.bootloaderCheckBox.Text = "Force";
+            this.forceBootloaderCheckBox.AutoSize = true;
+            this.forceBootloaderCheckBox.Location = new System.Drawing.Point(220, 4);
+            this.forceBootloaderCheckBox.Name = "forceBootloaderCheckBox";
+            this.forceBootloaderCheckBox.Text = "Force";
             // 
             // advancedPanel
             // 
@@ -417,15 +417,15 @@ namespace App
             this.advancedPanel.Name = "advancedPanel";
             this.advancedPanel.Size = new System.Drawing.Size(0, 150);
             this.advancedPanel.Controls.Add(this.entryCombo);
-            this.advancedPanel.Controls.Add(this.hypervisorCheck);
+            this.advancedPanel.Controls.Add(this.vgaBootCheckBox);
             this.advancedPanel.Controls.Add(this.quietBootCheckBox);
             this.advancedPanel.Controls.Add(this.bootDebugCheckBox);
             this.advancedPanel.Controls.Add(this.debugCheckBox);
-            this.advancedPanel.Controls.Add(this.nxCheck);
-            this.advancedPanel.Controls.Add(this.hideCheck);
-            this.advancedPanel.Controls.Add(this.debugCheck);
+            this.advancedPanel.Controls.Add(this.sosCheckBox);
+            this.advancedPanel.Controls.Add(this.noIntegrityChecksCheckBox);
+            this.advancedPanel.Controls.Add(this.depCheckBox);
             this.advancedPanel.Controls.Add(this.paeCheckBox);
-            this.advancedPanel.Controls.Add(this.bootMenuCheck);
+            this.advancedPanel.Controls.Add(this.cpuLimitCheckBox);
             this.advancedPanel.Controls.Add(this.cpuLimitBox);
             this.advancedPanel.Controls.Add(this.limitMemoryCheck);
             this.advancedPanel.Controls.Add(this.memoryLimitBox);
@@ -440,12 +440,12 @@ namespace App
             this.entryCombo.MouseEnter += new System.EventHandler(this.ShowThirdNotice);
             this.entryCombo.MouseLeave += new System.EventHandler(this.ClearThirdNotice);
             // 
-            // hypervisorCheck
+            // vgaBootCheckBox
             // 
-            this.hypervisorCheck.AutoSize = true;
-            this.hypervisorCheck.Location = new System.Drawing.Point(10, 40);
-            this.hypervisorCheck.Name = "hypervisorCheck";
-            this.hypervisorCheck.Text = "VGA mode";
+            this.vgaBootCheckBox.AutoSize = true;
+            this.vgaBootCheckBox.Location = new System.Drawing.Point(10, 40);
+            this.vgaBootCheckBox.Name = "vgaBootCheckBox";
+            this.vgaBootCheckBox.Text = "VGA mode";
             // 
             // quietBootCheckBox
             // 
@@ -468,26 +468,26 @@ namespace App
             this.debugCheckBox.Name = "debugCheckBox";
             this.debugCheckBox.Text = "Kernel debugging";
             // 
-            // nxCheck
+            // sosCheckBox
             // 
-            this.nxCheck.AutoSize = true;
-            this.nxCheck.Location = new System.Drawing.Point(200, 40);
-            this.nxCheck.Name = "nxCheck";
-            this.nxCheck.Text = "Show drivers (SOS)";
+            this.sosCheckBox.AutoSize = true;
+            this.sosCheckBox.Location = new System.Drawing.Point(200, 40);
+            this.sosCheckBox.Name = "sosCheckBox";
+            this.sosCheckBox.Text = "Show drivers (SOS)";
             // 
-            // hideCheck
+            // noIntegrityChecksCheckBox
             // 
-            this.hideCheck.AutoSize = true;
-            this.hideCheck.Location = new System.Drawing.Point(200, 64);
-            this.hideCheck.Name = "hideCheck";
-            this.hideCheck.Text = "No integrity checks";
+            this.noIntegrityChecksCheckBox.AutoSize = true;
+            this.noIntegrityChecksCheckBox.Location = new System.Drawing.Point(200, 64);
+            this.noIntegrityChecksCheckBox.Name = "noIntegrityChecksCheckBox";
+            this.noIntegrityChecksCheckBox.Text = "No integrity checks";
             // 
-            // debugCheck
+            // depCheckBox
             // 
-            this.debugCheck.AutoSize = true;
-            this.debugCheck.Location = new System.Drawing.Point(200, 88);
-            this.debugCheck.Name = "debugCheck";
-            this.debugCheck.Text = "DEP opt-in";
+            this.depCheckBox.AutoSize = true;
+            this.depCheckBox.Location = new System.Drawing.Point(200, 88);
+            this.depCheckBox.Name = "depCheckBox";
+            this.depCheckBox.Text = "DEP opt-in";
             // 
             // paeCheckBox
             // 
@@ -496,12 +496,12 @@ namespace App
             this.paeCheckBox.Name = "paeCheckBox";
             this.paeCheckBox.Text = "Force PAE";
             // 
-            // bootMenuCheck
+            // cpuLimitCheckBox
             // 
-            this.bootMenuCheck.AutoSize = true;
-            this.bootMenuCheck.Location = new System.Drawing.Point(400, 40);
-            this.bootMenuCheck.Name = "bootMenuCheck";
-            this.bootMenuCheck.Text = "Processors";
+            this.cpuLimitCheckBox.AutoSize = true;
+            this.cpuLimitCheckBox.Location = new System.Drawing.Point(400, 40);
+            this.cpuLimitCheckBox.Name = "cpuLimitCheckBox";
+            this.cpuLimitCheckBox.Text = "Processors";
             // 
             // cpuLimitBox
             // 
@@ -557,8 +557,8 @@ namespace App
             this.actionPanel.ResumeLayout(false);
             this.bootloaderPanel.ResumeLayout(false);
             this.bootloaderPanel.PerformLayout();
-            this.bottomPanel.ResumeLayout(false);
-            this.bottomPanel.PerformLayout();
+            this.bootloaderTargetPanel.ResumeLayout(false);
+            this.bootloaderTargetPanel.PerformLayout();
             this.advancedPanel.ResumeLayout(false);
             this.advancedPanel.PerformLayout();
             this.ResumeLayout(false);

@@ -54,16 +54,16 @@ namespace App
         {
             if (OsListBox.SelectedIndex >= 0)
             {
-                if (!autoSaveCheck.Checked)
+                if (!renameCheckBox.Checked)
                 {
-                    autoSaveCheck.Checked = true;
+                    renameCheckBox.Checked = true;
                 }
-                if (DescriptionTextBox.Text == OsListBox.Text)
+                if (renameTextBox.Text == OsListBox.Text)
                 {
-                    autoSaveCheck.Checked = false;
+                    renameCheckBox.Checked = false;
                     return;
                 }
-                autoSaveCheck.Checked = true;
+                renameCheckBox.Checked = true;
             }
         }
 
@@ -89,7 +89,7 @@ namespace App
                 {
                     bootDriveCheckBox.Checked = true;
                 }
-                if (DeviceComboBox.Text == Store.WIN_OS[OsListBox.SelectedIndex].device)
+                if (bootDriveComboBox.Text == Store.WIN_OS[OsListBox.SelectedIndex].device)
                 {
                     bootDriveCheckBox.Checked = false;
                     return;
