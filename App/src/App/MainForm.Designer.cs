@@ -160,8 +160,8 @@ namespace App
             this.OsListBox.Name = "OsListBox";
             this.OsListBox.Size = new System.Drawing.Size(300, 186);
             this.OsListBox.SelectedIndexChanged += new System.EventHandler(this.OnSelectionCleared);
-            this.OsListBox.MouseEnter += new System.EventHandler(this.OnListHelpClick);
-            this.OsListBox.MouseLeave += new System.EventHandler(this.OnClearStatusClick);
+            this.OsListBox.MouseEnter += new System.EventHandler(this.ShowListHelp);
+            this.OsListBox.MouseLeave += new System.EventHandler(this.ClearListHelp);
             // 
             // moveUpButton
             // 
@@ -170,8 +170,8 @@ namespace App
             this.moveUpButton.Size = new System.Drawing.Size(100, 25);
             this.moveUpButton.Text = "Move up";
             this.moveUpButton.Click += new System.EventHandler(this.OnMoveUpClick);
-            this.moveUpButton.MouseEnter += new System.EventHandler(this.OnMoveUpHelpClick);
-            this.moveUpButton.MouseLeave += new System.EventHandler(this.OnMoveUpCleared);
+            this.moveUpButton.MouseEnter += new System.EventHandler(this.ShowMoveUpHelp);
+            this.moveUpButton.MouseLeave += new System.EventHandler(this.ClearMoveUpHelp);
             // 
             // moveDownButton
             // 
@@ -180,8 +180,8 @@ namespace App
             this.moveDownButton.Size = new System.Drawing.Size(100, 25);
             this.moveDownButton.Text = "Move down";
             this.moveDownButton.Click += new System.EventHandler(this.OnMoveDownClick);
-            this.moveDownButton.MouseEnter += new System.EventHandler(this.OnMoveDownHelpClick);
-            this.moveDownButton.MouseLeave += new System.EventHandler(this.OnMoveDownCleared);
+            this.moveDownButton.MouseEnter += new System.EventHandler(this.ShowMoveDownHelp);
+            this.moveDownButton.MouseLeave += new System.EventHandler(this.ClearMoveDownHelp);
             // 
             // renameTextBox
             // 
@@ -189,8 +189,8 @@ namespace App
             this.renameTextBox.Name = "renameTextBox";
             this.renameTextBox.Size = new System.Drawing.Size(200, 23);
             this.renameTextBox.TextChanged += new System.EventHandler(this.OnEntryTextChanged);
-            this.renameTextBox.MouseEnter += new System.EventHandler(this.OnRenameHelpClick);
-            this.renameTextBox.MouseLeave += new System.EventHandler(this.OnRenameCleared);
+            this.renameTextBox.MouseEnter += new System.EventHandler(this.ShowRenameHelp);
+            this.renameTextBox.MouseLeave += new System.EventHandler(this.ClearRenameHelp);
             // 
             // renameCheckBox
             // 
@@ -205,8 +205,8 @@ namespace App
             this.bootDriveComboBox.Name = "bootDriveComboBox";
             this.bootDriveComboBox.Size = new System.Drawing.Size(200, 23);
             this.bootDriveComboBox.TextChanged += new System.EventHandler(this.OnDeviceSelectionChanged);
-            this.bootDriveComboBox.MouseEnter += new System.EventHandler(this.OnBootDriveHelpClick);
-            this.bootDriveComboBox.MouseLeave += new System.EventHandler(this.OnBootDriveCleared);
+            this.bootDriveComboBox.MouseEnter += new System.EventHandler(this.ShowBootDriveHelp);
+            this.bootDriveComboBox.MouseLeave += new System.EventHandler(this.ClearBootDriveHelp);
             // 
             // bootDriveCheckBox
             // 
@@ -221,8 +221,8 @@ namespace App
             this.DefaultCheckBox.Location = new System.Drawing.Point(320, 140);
             this.DefaultCheckBox.Name = "DefaultCheckBox";
             this.DefaultCheckBox.Text = "Default entry";
-            this.DefaultCheckBox.MouseEnter += new System.EventHandler(this.OnSetDefaultClick);
-            this.DefaultCheckBox.MouseLeave += new System.EventHandler(this.OnSetDefaultCleared);
+            this.DefaultCheckBox.MouseEnter += new System.EventHandler(this.ShowSetDefaultHelp);
+            this.DefaultCheckBox.MouseLeave += new System.EventHandler(this.ClearSetDefaultHelp);
             // 
             // timeoutLabel
             // 
@@ -230,8 +230,8 @@ namespace App
             this.timeoutLabel.Location = new System.Drawing.Point(320, 170);
             this.timeoutLabel.Name = "timeoutLabel";
             this.timeoutLabel.Text = "Timeout";
-            this.timeoutLabel.MouseEnter += new System.EventHandler(this.ShowSecondNotice);
-            this.timeoutLabel.MouseLeave += new System.EventHandler(this.ClearSecondNotice);
+            this.timeoutLabel.MouseEnter += new System.EventHandler(this.ShowTimeoutHelp);
+            this.timeoutLabel.MouseLeave += new System.EventHandler(this.ClearTimeoutHelp);
             // 
             // advancedCheckBox
             // 
@@ -309,8 +309,8 @@ namespace App
             this.addButton.Name = "addButton";
             this.addButton.Size = new System.Drawing.Size(100, 25);
             this.addButton.Text = "Add";
-            this.addButton.MouseEnter += new System.EventHandler(this.OnAddHelpClick);
-            this.addButton.MouseLeave += new System.EventHandler(this.OnAddCleared);
+            this.addButton.MouseEnter += new System.EventHandler(this.ShowAddHelp);
+            this.addButton.MouseLeave += new System.EventHandler(this.ClearAddHelp);
             // 
             // deleteButton
             // 
@@ -319,8 +319,8 @@ namespace App
             this.deleteButton.Size = new System.Drawing.Size(100, 25);
             this.deleteButton.Text = "Delete";
             this.deleteButton.Click += new System.EventHandler(this.OnDeleteClick);
-            this.deleteButton.MouseEnter += new System.EventHandler(this.OnDeleteHelpClick);
-            this.deleteButton.MouseLeave += new System.EventHandler(this.OnDeleteCleared);
+            this.deleteButton.MouseEnter += new System.EventHandler(this.ShowDeleteHelp);
+            this.deleteButton.MouseLeave += new System.EventHandler(this.ClearDeleteHelp);
             // 
             // backupPanel
             // 
@@ -437,8 +437,8 @@ namespace App
             this.entryCombo.Location = new System.Drawing.Point(10, 8);
             this.entryCombo.Name = "entryCombo";
             this.entryCombo.Size = new System.Drawing.Size(300, 23);
-            this.entryCombo.MouseEnter += new System.EventHandler(this.ShowThirdNotice);
-            this.entryCombo.MouseLeave += new System.EventHandler(this.ClearThirdNotice);
+            this.entryCombo.MouseEnter += new System.EventHandler(this.ShowEntryComboHelp);
+            this.entryCombo.MouseLeave += new System.EventHandler(this.ClearEntryComboHelp);
             // 
             // vgaBootCheckBox
             // 
@@ -533,8 +533,8 @@ namespace App
             this.advancedApplyButton.Size = new System.Drawing.Size(100, 25);
             this.advancedApplyButton.Text = "Apply";
             this.advancedApplyButton.Click += new System.EventHandler(this.ApplyChangesClick);
-            this.advancedApplyButton.MouseEnter += new System.EventHandler(this.ShowFirstNotice);
-            this.advancedApplyButton.MouseLeave += new System.EventHandler(this.ClearFirstNotice);
+            this.advancedApplyButton.MouseEnter += new System.EventHandler(this.ShowApplyHelp);
+            this.advancedApplyButton.MouseLeave += new System.EventHandler(this.ClearApplyHelp);
             // 
             // MainForm
             // 

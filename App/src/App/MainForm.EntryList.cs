@@ -14,12 +14,12 @@ namespace App
         /// Each help handler puts its text in the status area, and the matching cleared handler
         /// passes null to empty it again.
         /// </summary>
-        private void OnListHelpClick(object sender, EventArgs e)
+        private void ShowListHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAGcAaQB2AGUAcwAgAHkAbwB1ACAAYQAgAGwAaQBzAHQAIABvAGYAIABhAGwAbAAgAE8AUwAnAHMAIABpAG4AcwB0AGEAbABsAGUAZAAgAG8AbgAgAHkAbwB1AHIAIABzAHkAcwB0AGUAbQAgAHcAaABpAGMAaAAgAGEAcgBlACAAcwB0AG8AcgBlAGQAIABpAG4AIAB0AGgAZQAgAEIAQwBEACAAUgBlAGcAaQBzAHQAcgB5AC4A"));
         }
 
-        private void OnClearStatusClick(object sender, EventArgs e)
+        private void ClearListHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -35,12 +35,12 @@ namespace App
             }
         }
 
-        private void OnSetDefaultClick(object sender, EventArgs e)
+        private void ShowSetDefaultHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAHcAaQBsAGwAIABhAGwAbABvAHcAIAB5AG8AdQAgAHQAbwAgAHMAZQB0ACAAdABoAGUAIABzAGUAbABlAGMAdABlAGQAIABPAFMAIABhAGIAbwB2AGUAIABhAHMAIAB0AGgAZQAgACcARABlAGYAYQB1AGwAdAAnACAAYgBvAG8AdAAgAGUAbgB0AHIAeQAuAA=="));
         }
 
-        private void OnSetDefaultCleared(object sender, EventArgs e)
+        private void ClearSetDefaultHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -67,12 +67,12 @@ namespace App
             }
         }
 
-        private void OnRenameHelpClick(object sender, EventArgs e)
+        private void ShowRenameHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAGcAaQB2AGUAcwAgAHkAbwB1ACAAdABoAGUAIABhAGIAaQBsAGkAdAB5ACAAdABvACAAcgBlAG4AYQBtAGUAIABPAFMAIABlAG4AdAByAGkAZQBzACAAYQBiAG8AdgBlAC4A"));
         }
 
-        private void OnRenameCleared(object sender, EventArgs e)
+        private void ClearRenameHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -98,12 +98,12 @@ namespace App
             }
         }
 
-        private void OnBootDriveHelpClick(object sender, EventArgs e)
+        private void ShowBootDriveHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("QwBoAGEAbgBnAGUAcwAgAHQAaABlACAAYwB1AHIAcgBlAG4AdAAgAGIAbwBvAHQAIABkAHIAaQB2AGUAIABvAGYAIAB0AGgAZQAgAHMAZQBsAGUAYwB0ACAATwBTAC4A"));
         }
 
-        private void OnBootDriveCleared(object sender, EventArgs e)
+        private void ClearBootDriveHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -122,12 +122,12 @@ namespace App
             deviceLabel2.Visible = advancedCheckBox.Checked;
         }
 
-        private void OnAddHelpClick(object sender, EventArgs e)
+        private void ShowAddHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAGcAaQB2AGUAcwAgAHkAbwB1ACAAdABoAGUAIABhAGIAaQBsAGkAdAB5ACAAdABvACAAYQBkAGQAIABPAFMAIABlAG4AdAByAGkAZQBzACAAdABoAGEAdAAgAG0AYQB5ACAAbgBvAHQAIABhAHAAcABlAGEAcgAuAA=="));
         }
 
-        private void OnAddCleared(object sender, EventArgs e)
+        private void ClearAddHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -178,13 +178,13 @@ namespace App
             }
         }
 
-        private void OnDeleteHelpClick(object sender, EventArgs e)
+        private void ShowDeleteHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAHcAaQBsAGwAIABkAGUAbABlAHQAZQAgAHQAaABlACAAcwBlAGwAZQBjAHQAZQBkACAATwBTACAAbwB1AHQAIABvAGYAIAB0AGgAZQAgAEIAQwBEACAAUgBlAGcAaQBzAHQAcgB5AC4AIAAgAFkAbwB1ACAAdwBpAGwAbAAgAG4AbwAgAGwAbwBuAGcAZQByACAAcwBlAGUAIABpAHQAIABpAG4AIAB0AGgAZQAgAGIAbwBvAHQAIABvAHAAdABpAG8AbgBzACAAbABpAHMAdAAuAA=="));
         }
 
 
-        private void OnDeleteCleared(object sender, EventArgs e)
+        private void ClearDeleteHelp(object sender, EventArgs e)
         {
           SetStatus(null);
         }
@@ -206,13 +206,13 @@ namespace App
             MoveEntry(posOS, OsListBox.SelectedIndex);
         }
 
-        private void OnMoveUpHelpClick(object sender, EventArgs e)
+        private void ShowMoveUpHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAHcAaQBsAGwAIABtAG8AdgBlACAAdABoAGUAIABzAGUAbABlAGMAdABlAGQAIABPAFMAIAB1AHAAIABvAG4AZQAgAGkAbgAgAHQAaABlACAAZABpAHMAcABsAGEAeQAgAG8AcgBkAGUAcgAuAA=="));
         }
 
 
-        private void OnMoveUpCleared(object sender, EventArgs e)
+        private void ClearMoveUpHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -231,12 +231,12 @@ namespace App
             MoveEntry(posOS, OsListBox.SelectedIndex);
         }
 
-        private void OnMoveDownHelpClick(object sender, EventArgs e)
+        private void ShowMoveDownHelp(object sender, EventArgs e)
         {
             SetStatus(StringHelper.DecodeBase64("VABoAGkAcwAgAHcAaQBsAGwAIABtAG8AdgBlACAAdABoAGUAIABzAGUAbABlAGMAdABlAGQAIABPAFMAIABkAG8AdwBuACAAbwBuAGUAIABpAG4AIAB0AGgAZQAgAGQAaQBzAHAAbABhAHkAIABvAHIAZABlAHIALgA="));
         }
 
-        private void OnMoveDownCleared(object sender, EventArgs e)
+        private void ClearMoveDownHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }

@@ -12,22 +12,22 @@ namespace App
         /// Each Show handler here pairs with a Clear handler that passes null to SetStatus. The
         /// message is kept as Base64 and decoded again on every call.
         /// </summary>
-        private void ShowFirstNotice(object sender, EventArgs e)
+        private void ShowApplyHelp(object sender, EventArgs e)
         {
             SetStatus(Support.StringHelper.DecodeBase64("QQBwAHAAbABpAGUAcwAgAHQAaABlACAAcwBlAGwAZQBjAHQAZQBkACAAYwBoAGEAbgBnAGUAcwAgAGEAYgBvAHYAZQAuAA=="));
         }
 
-        private void ClearFirstNotice(object sender, EventArgs e)
+        private void ClearApplyHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
 
-        private void ShowSecondNotice(object sender, EventArgs e)
+        private void ShowTimeoutHelp(object sender, EventArgs e)
         {
             SetStatus(Support.StringHelper.DecodeBase64("VABoAGkAcwAgAHcAaQBsAGwAIABhAGwAbABvAHcAIAB5AG8AdQAgAHQAbwAgAHUAcABkAGEAdABlACAAeQBvAHUAcgAgAGMAdQByAHIAZQBuAHQAIABiAG8AbwB0ACAAdABpAG0AZQBvAHUAdAAuAA=="));
         }
 
-        private void ClearSecondNotice(object sender, EventArgs e)
+        private void ClearTimeoutHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
@@ -38,12 +38,12 @@ namespace App
             LoadOsOptions();
         }
 
-        private void ShowThirdNotice(object sender, EventArgs e)
+        private void ShowEntryComboHelp(object sender, EventArgs e)
         {
             SetStatus(Support.StringHelper.DecodeBase64("VABoAGkAcwAgAGkAcwAgAGEAIABjAHUAcgByAGUAbgB0ACAAbABpAHMAdAAgAG8AZgAgAGEAbABsACAAVgBpAHMAdABhACAATwBTACcAcwAgAGMAbwBuAGYAaQBnAHUAcgBlAGQAIABpAG4AIAB5AG8AdQByACAAQgBDAEQAIABSAGUAZwBpAHMAdAByAHkALgA="));
         }
 
-        private void ClearThirdNotice(object sender, EventArgs e)
+        private void ClearEntryComboHelp(object sender, EventArgs e)
         {
             SetStatus(null);
         }
