@@ -18,7 +18,6 @@ class AboutForm : System.Windows.Forms.Form
     public AboutForm()
     {
         InitializeComponent();
-		System.Windows.Forms.RichTextBox richTextBox = infoTextBox;
 		string[] s = new string[8];
 		s[0]=AssemblyProduct;
 		s[1]=Support.StringHelper.DecodeBase64("IAB2AC4A");
@@ -28,7 +27,7 @@ class AboutForm : System.Windows.Forms.Form
 		s[5]=Support.StringHelper.DecodeBase64("DQANAA==");
 		s[6]=AssemblyDescription;
 		s[7]=Support.StringHelper.DecodeBase64("DQANAGgAdAB0AHAAOgAvAC8AdwB3AHcALgBwAHIAbwAtAG4AZQB0AHcAbwByAGsAcwAuAG8AcgBnAA==");
-		richTextBox.AppendText(string.Concat(s));
+		infoTextBox.AppendText(string.Concat(s));
 	}
 
     protected override void Dispose(bool disposing)
@@ -195,8 +194,7 @@ class AboutForm : System.Windows.Forms.Form
 		idllfunc.idllfunc glass=new idllfunc.idllfunc();
 		if(System.Environment.OSVersion.Version.Major>= 6)
 		{
-			idllfunc.idllfunc.MARGINS margins;
-			margins = new idllfunc.idllfunc.MARGINS();
+			idllfunc.idllfunc.MARGINS margins = new idllfunc.idllfunc.MARGINS();
 			margins.cxLeftWidth = 255;
 			margins.cxRightWidth = 13;
 			margins.cyTopHeight = 33;
@@ -210,6 +208,6 @@ class AboutForm : System.Windows.Forms.Form
 			BackColor = System.Drawing.SystemColors.Control;
 		}
 		// The image is drawn last, at the top-left corner, over the glass area.
-		e.Graphics.DrawImage((Image)ImageResources.Resources2.ImageResource35, new System.Drawing.Point(0, 0));
+		e.Graphics.DrawImage(ImageResources.Resources2.AboutImage, new System.Drawing.Point(0, 0));
     }
 }

@@ -286,7 +286,7 @@ namespace ImageResources {
             }
         }
         
-        internal static System.Drawing.Bitmap ImageResource35 {
+        internal static System.Drawing.Bitmap AboutImage {
             get {
                 object obj = ResourceManagerInstance.GetObject(Support.StringHelper.DecodeBase64("VgBpAHMAdABhAEIAbwBvAHQAUABSAE8AXwBTAG0A"), resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
