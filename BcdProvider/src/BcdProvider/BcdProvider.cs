@@ -120,8 +120,8 @@ namespace BcdProvider
         {
             public int OS_COUNT;
             /// <summary>
-            /// The shown code gives no sizing rule tying this array to OS_COUNT; keep the two in
-            /// step when changing either.
+            /// Nothing ties this array's length to OS_COUNT; keep the two in step when changing
+            /// either.
             /// </summary>
             public int[] OS_COUNT_OFFSET;
         }
