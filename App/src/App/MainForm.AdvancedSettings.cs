@@ -243,9 +243,7 @@ namespace App
             {
                 // The decimal keeps its scale when converted, so the text matches what the box
                 // holds. For example, 4 becomes "4".
-                decimal numberOfCPU = cpuLimitBox.Value;
-
-                bootOption = numberOfCPU.ToString();
+                bootOption = cpuLimitBox.Value.ToString();
 
                 try
                 {

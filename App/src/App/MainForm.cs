@@ -15,7 +15,7 @@ namespace App
         /// <summary>
         /// Same value as Mode1, so the default is the second of the four modes numbered 0 to 3.
         /// </summary>
-        private const int DefaultMode = 1;
+        private const int DefaultMode = Mode1;
 
         /// <summary>
         /// Required designer variable.

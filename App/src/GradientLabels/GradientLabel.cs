@@ -19,7 +19,6 @@ namespace GradientLabels
 
         public GradientLabel()
 		{
-			return;
 		}
 
         public System.Drawing.Color StartColor

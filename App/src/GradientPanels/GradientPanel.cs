@@ -19,7 +19,6 @@ namespace GradientPanels
 
         public GradientPanel()
 		{
-			return;
 		}
 
         public System.Drawing.Color StartColor

@@ -37,8 +37,7 @@ namespace Support
 		internal static string DecodeBase64(string encoded)
 		{
 			byte[] bytes = Convert.FromBase64String(encoded);
-			string decoded=Encoding.Unicode.GetString(bytes, 0, bytes.Length);
-			return decoded;
+			return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
 		}
 
 		internal static int GetDefaultCode()

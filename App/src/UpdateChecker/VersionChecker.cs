@@ -18,19 +18,15 @@ namespace UpdateChecker
 		/// </summary>
 		public static int CheckForUpdate(double currentVersion)
 		{
-			string[] parts = new string[2];
+			string[] parts;
 			double latestVersion;
 			int result;
 			try
 			{
 				string response = DownloadVersionText(StringHelper.DecodeBase64("aAB0AHQAcAA6AC8ALwB3AHcAdwAuAGEAcgBlAGEANQA5AC4AbwByAGcALwB2AGkAcwB0AGEAYgBvAG8AdABwAHIAbwAvAGQAbAAvAFYAaQBzAHQAYQBCAG8AbwB0AC4AdgBlAHIA"));
-				char[] separators = new char[1]
-				{
-					';'
-				};
 				// The expected response is "version;link". A missing link field throws after the
 				// update message, landing in the catch with result 0.
-				parts = response.Split(separators);
+				parts = response.Split(';');
 				if (string.Compare(parts[0], StringHelper.DecodeBase64("RgBhAGkAbAB1AHIAZQA="), false) == 0)
 				{
 					result = 0;
